@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 
+using DevExpress.XtraGauges.Core.Base;
 using DevExpress.XtraGauges.Core.Model;
 using DevExpress.XtraGauges.Core.Drawing;
 using DevExpress.XtraGauges.Win.Gauges.Digital;

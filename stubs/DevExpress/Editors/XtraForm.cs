@@ -1,0 +1,12 @@
+// Stand-in for the vendor's skinnable form: a plain Form with an Appearance (BackColor applied).
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraForm : Form
+    {
+        public XtraForm() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+}
