@@ -248,7 +248,7 @@ namespace WorkSpaceMoudel
         public override Point GetNewCursorPos(Point oldPos, Size OldDisplaySize)
         {
             Point ptNew = oldPos;
-            if (_formReport.LayoutTypeValue != ReportForm.LayoutType.Table) return ptNew;
+            if (_formReport.LayoutTypeValue != LayoutType.LAYOUT_AUTO) return ptNew;
             
             Rectangle rtDisplay = this._formReport.DisplayRectangle;
             // A width change of at most one grid column keeps the pasted position unchanged.

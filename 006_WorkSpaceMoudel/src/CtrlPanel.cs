@@ -358,8 +358,9 @@ namespace WorkSpaceMoudel
         /// </summary>
         private void MessageCreateGauge(GaugeType gaugeType, Point centerPoint)
         {
-            // Dropped outside this visible form: another panel handles the request.
-            if (!PointIsInWindow(centerPoint))
+            // Dropped outside this visible form: another panel handles the request. The palette's
+            // double click (negative point) goes to the visible panel.
+            if (!(centerPoint.X < 0 && centerPoint.Y < 0 ? _reportForm.Visible : PointIsInWindow(centerPoint)))
             {
                 return;
             }

@@ -60,7 +60,7 @@ namespace WorkSpaceMoudel
             
             foreach (XmlNode gaugeNode in gaugeNodeList)
             {
-                if (_reportForm.LayoutTypeValue == ReportForm.LayoutType.Table)
+                if (_reportForm.LayoutTypeValue == LayoutType.LAYOUT_AUTO)
                 {
                     XmlNode RectNode = gaugeNode.SelectSingleNode("Rectangle");
                     Point ptOldPos = new Point();

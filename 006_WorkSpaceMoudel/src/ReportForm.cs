@@ -1235,6 +1235,7 @@ namespace WorkSpaceMoudel
             if (gauge.Select)
             {
                 // An already selected gauge keeps the whole selection, so a drag moves the group.
+                UpdateSelGaugeList();
                 return;
             }
             this.Controls.SetChildIndex(gauge.CtrlGauge, 0);
@@ -1612,7 +1613,18 @@ namespace WorkSpaceMoudel
 
         private void timerUpdateData_Tick(object sender, EventArgs e)
         {
-
+            // Each gauge bound to a signal shows the signal's latest value, asked of the protocol dock by name.
+            foreach (ControlMoudle.GaugeBase gauge in _gaugeList)
+            {
+                object dataName = gauge.GetPropertyObj().GetProperty("Data"), dbc = null;
+                if (dataName == null || dataName.ToString().Length == 0) continue;
+                EventPublisher.Publish(_ctrlPanelObj, PublicEventType.MSG_GETDBCVALUEBYNAME, dataName.ToString(), ref dbc);
+                if (dbc == null) continue;
+                DataStructEx value = new DataStructEx();
+                value.data = ((DbcVariant)dbc).lfValue;
+                value.sourdata.strLiteralValue = new char[1];
+                gauge.GetPropertyObj().SetValue(value);
+            }
         }
         private void ReportForm_Load(object sender, EventArgs e)
         {

@@ -1,0 +1,66 @@
+using System.Collections;
+using ControlMoudle;
+
+namespace WorkSpaceMoudel
+{
+    /// <summary>
+    /// 移动控件命令: the layout order (captions) before and after a drag, copied because the form
+    /// reuses its lists. Auto layout: a flat list; grid: a list of rows with "" for empty cells.
+    /// </summary>
+    class MoveCommand : ICommand
+    {
+        private ReportForm _reportForm;
+        private ArrayList _oldSeq;
+        private ArrayList _newSeq;
+
+        public MoveCommand(ReportForm reportForm, ArrayList selGaugePosList, ArrayList oldSeq, ArrayList newSeq)
+        {
+            _reportForm = reportForm;
+            _oldSeq = CopySeq(oldSeq);
+            _newSeq = CopySeq(newSeq);
+        }
+
+        private static ArrayList CopySeq(ArrayList seq)
+        {
+            ArrayList copy = new ArrayList();
+            foreach (object item in seq)
+            {
+                copy.Add(item is ArrayList ? new ArrayList((ArrayList)item) : item);
+            }
+            return copy;
+        }
+
+        public bool Exetuce()
+        {
+            return ApplySeq(_newSeq);
+        }
+
+        public bool UnExetuce()
+        {
+            return ApplySeq(_oldSeq);
+        }
+
+        private bool ApplySeq(ArrayList seq)
+        {
+            if (_reportForm.LayoutTypeValue == LayoutType.LAYOUT_AUTO)
+            {
+                ArrayList autoList = _reportForm.GaugeAutoList;
+                autoList.Clear();
+                foreach (string name in seq)
+                {
+                    GaugeBase gauge = _reportForm.GetCtrl(name);
+                    if (gauge != null)
+                    {
+                        autoList.Add(gauge);
+                    }
+                }
+            }
+            else
+            {
+                _reportForm.LayoutTool.ApplayGaugeNameList(CopySeq(seq));
+            }
+            _reportForm.LayoutTool.ResetAllGaugePos(true);
+            return true;
+        }
+    }
+}
