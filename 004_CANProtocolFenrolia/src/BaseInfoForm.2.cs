@@ -85,7 +85,7 @@ namespace CANProtocolFenrolia
             if (_msgObj.CanModifyDataLen( datalen))
             {
                 _msgObj.Datalen = datalen;
-                _formTop.UpdateTreeNode( NodeType.NODE_MESSAGE, _msgObj);
+                _formTop.UpdateTreeNode( NodeType.NODE_MESSAGE, _msgObj, false);
             }
             else
             {
@@ -103,7 +103,7 @@ namespace CANProtocolFenrolia
             if (_msgObj.CanModifyFrameFormat( format))
             {
                 _msgObj.FrameFormat = format;
-                if ( format == FrameFormat.ROMATE_FRAME) _formTop.UpdateTreeNode(NodeType.NODE_MESSAGE, _msgObj);
+                if ( format == FrameFormat.ROMATE_FRAME) _formTop.UpdateTreeNode(NodeType.NODE_MESSAGE, _msgObj, false);
             }
             else
             {

@@ -9,7 +9,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Utils;
-using QuameRioST;
 
 
 namespace CANProtocolFenrolia
@@ -129,7 +128,7 @@ namespace CANProtocolFenrolia
             string copyRightName = "";
             if (_filePath.Length == 0)
             {
-                copyRightName =Resource1.str_cannotnullandagain;
+                copyRightName ="未命名文档.ccp";
             }
             else
             {
@@ -462,7 +461,11 @@ namespace CANProtocolFenrolia
                 {
                     TreeListNode selNode = treeList.Selection[0];
                     // Root nodes are never deleted.
-                    if (selNode.Level != 0)
+                    if (selNode.Level == 2)
+                    {
+                        DeleteSingle();
+                    }
+                    else if (selNode.Level != 0)
                     {
                         treeList.DeleteSelectedNodes();
                     }

@@ -8,5 +8,7 @@ namespace DevExpress.XtraEditors
     {
         public XtraForm() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        // Mono raises VisibleChanged when a child form is taken out of its parent; .NET does not.
+        protected override void OnVisibleChanged(System.EventArgs e) { if (!TopLevel && Parent == null) return; base.OnVisibleChanged(e); }
     }
 }

@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+
+namespace CANProtocolFenrolia
+{
+    /// <summary>
+    /// 多帧合并节点页面
+    /// </summary>
+    public class MulFrameMergeForm : System.Windows.Forms.Form
+    {
+        private Form1 _formTop;
+
+        public MulFrameMergeForm(Form1 form)
+        {
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "MulFrameMergeForm";
+            this.Text = "MulFrameMergeForm";
+            _formTop = form;
+        }
+    }
+}
