@@ -1802,8 +1802,9 @@ namespace CANCustomAnalyse {
             CANCustomAnalyse.DataAnsy.ConnectResault connRult = _netClient.Connect(ip, port, password);
             if (connRult != CANCustomAnalyse.DataAnsy.ConnectResault.CR_Success)
             {
-                MessageBox.Show(GetConnRultMsg(connRult),
-                    "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                // Shown on the UI thread: Mono's X11 driver crashes when this worker thread opens a window.
+                Invoke((MethodInvoker)delegate { MessageBox.Show(GetConnRultMsg(connRult),
+                    "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); });
             }
         }
 

@@ -559,6 +559,7 @@ namespace CANCustomAnalyse
                 // Stored under the current user, so the hand-off value is per user.
                 RegistryKey selKey = theKey.CreateSubKey("Software\\Quamerio\\CANCustomAnalyse");
                 selKey.SetValue("ConfigFilePath", cfgFilePaht);
+                selKey.Close();
             }
             catch (Exception ex)
             {
@@ -597,6 +598,7 @@ namespace CANCustomAnalyse
                 // exception is caught and false is returned.
                 RegistryKey selKey = theKey.OpenSubKey("Software\\Quamerio\\CANCustomAnalyse", true);
                 selKey.SetValue("ConfigFilePath", "");
+                selKey.Close();
             }
             catch (Exception ex)
             {
@@ -620,7 +622,7 @@ namespace CANCustomAnalyse
             {
                 if (docFullPath != null && docFullPath.Length > 0)
                 {
-                    string specSymbol = "\\";
+                    string specSymbol = Path.DirectorySeparatorChar.ToString();
                     // Keeps the text after the last backslash, e.g. "D:\cfg\a.cfgx" gives
                     // "a.cfgx". A null or empty path, or one with no backslash, keeps the default
                     // name.
@@ -791,7 +793,7 @@ namespace CANCustomAnalyse
                     // Returns the folder with its trailing backslash, e.g. "D:\cfg\a.cfgx" gives
                     // "D:\cfg\". An unsaved document has an empty path, so LastIndexOf gives -1
                     // and the result is "".
-                    int index = _cfgFilePath.LastIndexOf("\\");
+                    int index = _cfgFilePath.LastIndexOf(Path.DirectorySeparatorChar);
                     wParam = _cfgFilePath.Substring(0, index + 1);
                     break;
                     

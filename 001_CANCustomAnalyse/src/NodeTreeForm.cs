@@ -154,6 +154,7 @@ namespace CANCustomAnalyse
             _typeNameTable.Add(GaugeType.VERTCOMPONENT, new NameImagePair("垂直控件", 7));
             _typeNameTable.Add(GaugeType.NUMERICALCOMPONENT, new NameImagePair("数字控件", 8));
             _typeNameTable.Add(GaugeType.LABELCOMPONENT, new NameImagePair("文本控件", 9));
+            _typeNameTable.Add(GaugeType.GT_CIRCLE, new NameImagePair("圆形控件", 6));
         }
 
         /// <summary>

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using Common;
+
+namespace CANCustomAnalyse.DataAnsy
+{
+    /// <summary>
+    /// The latest decoded value of each signal, by name: written by the network client's receiver, read on the UI's tick.
+    /// </summary>
+    public class GaugeDataBuff
+    {
+        private Dictionary<string, DbcVariant> _dataTab = new Dictionary<string, DbcVariant>();
+
+        public void SetData(DbcVariant dbc)
+        {
+            lock (_dataTab)
+            {
+                _dataTab[ConvertTool.CharToString(dbc.strName)] = dbc;
+            }
+        }
+
+        public bool GetData(string name, ref DbcVariant dbc)
+        {
+            lock (_dataTab)
+            {
+                DbcVariant data;
+                if (!_dataTab.TryGetValue(name, out data))
+                {
+                    return false;
+                }
+                dbc.lfValue = data.lfValue;
+                dbc.lfTime = data.lfTime;
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// The values received after lfTime; lfTime becomes the newest time among them.
+        /// </summary>
+        public List<DbcVariant> GetNewData(ref double lfTime)
+        {
+            List<DbcVariant> list = new List<DbcVariant>();
+            double lfLast = lfTime;
+            lock (_dataTab)
+            {
+                foreach (DbcVariant dbc in _dataTab.Values)
+                {
+                    if (dbc.lfTime > lfLast)
+                    {
+                        list.Add(dbc);
+                        lfTime = System.Math.Max(lfTime, dbc.lfTime);
+                    }
+                }
+            }
+            return list;
+        }
+    }
+}
