@@ -188,6 +188,7 @@ namespace DevExpress.XtraBars
         internal void PerformClick(LinkPersistInfo link)
         {
             if (!enabled) return;
+            BarEditItem.CommitActive?.Invoke();
             Toggle();
             var a = new ItemClickEventArgs(this, link);
             ItemClick?.Invoke(this, a);
@@ -302,6 +303,13 @@ namespace DevExpress.XtraBars
                 ed = cb;
             }
             else ed = edit != null ? edit.CreateEditor() : new TextBox();
+            // Typed text is posted on commit (Enter, leaving the editor, a click on another item); a selection at once.
+            if (edit != null && (ed is TextBox || ed is ComboBox))
+            {
+                ed.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Commit(ed); };
+                ed.Enter += (s, e) => CommitActive = () => Commit(ed);
+                ed.Leave += (s, e) => { CommitActive = null; Commit(ed); };
+            }
             t.Editor = ed;
             t.Label = new Label { AutoSize = false, Text = Caption, TextAlign = ContentAlignment.MiddleLeft };
             var panel = new EditHost();
@@ -359,8 +367,12 @@ namespace DevExpress.XtraBars
         void OnEditorChanged(object sender, EventArgs e)
         {
             if (updating) return;
-            foreach (var view in Views) if (((ViewTag)view.Tag).Editor == sender) { FromEditor((Control)sender); return; }
+            foreach (var view in Views) if (((ViewTag)view.Tag).Editor == sender) { if (!Typed((Control)sender)) FromEditor((Control)sender); return; }
         }
+
+        internal static Action CommitActive;
+        static bool Typed(Control ed) { var cb = ed as ComboBox; return ed is TextBox || cb != null && (cb.SelectedIndex < 0 || cb.Text != cb.GetItemText(cb.SelectedItem)); }
+        void Commit(Control ed) { if (!updating && !ed.IsDisposed && (edit.GetEditorValue(ed)?.ToString() ?? "") != (value?.ToString() ?? "")) FromEditor(ed); }
 
         // Panel that asks the strip for exactly its own size and is not rescaled by the form.
         sealed class EditHost : Panel

@@ -87,7 +87,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
         internal abstract void AddForm(Form f);
         internal abstract void RemoveForm(Form f);
         internal abstract void ChildActivated(Form f);
-        internal void FitAll() { if (Client != null) foreach (var f in Client.Controls.OfType<Form>()) if (f.FormBorderStyle == FormBorderStyle.None) f.Bounds = Client.ClientRectangle; }
+        internal virtual void FitAll() { if (Client != null) foreach (var f in Client.Controls.OfType<Form>()) if (f.FormBorderStyle == FormBorderStyle.None) f.Bounds = Client.ClientRectangle; }
     }
 
     public class DocumentEventArgs : EventArgs
@@ -117,7 +117,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
 namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 {
-    public class Document : BaseDocument { internal Document(Form form) : base(form) { } }
+    public class Document : BaseDocument { internal Document(Form form) : base(form) { } internal bool Hidden; }
 
     public class DocumentCollection : IEnumerable<BaseDocument>
     {
@@ -134,7 +134,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
 
-    public class DocumentGroup { public List<Document> Items { get; } = new List<Document>(); }
+    public class DocumentGroup { public List<Document> Items { get; } = new List<Document>(); internal Document Selected; }
 
     public class DocumentGroupProperties
     {
@@ -162,8 +162,9 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         public List<DocumentGroup> DocumentGroups { get; } = new List<DocumentGroup>();
         public TabbedViewController Controller { get; }
         public DocumentGroupProperties DocumentGroupProperties { get; } = new DocumentGroupProperties();
-        public Orientation Orientation { get { return orientation; } set { orientation = value; strip?.Invalidate(); } }
+        public Orientation Orientation { get { return orientation; } set { orientation = value; Layout(null); } }
         public BaseDocument ActiveDocument => active;
+        bool arranging;
         public event DocumentEventHandler DocumentAdded, DocumentActivated, Floating;
         public event DocumentCancelEventHandler DocumentClosing;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
@@ -188,12 +189,12 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
             if (g == null) DocumentGroups.Add(g = new DocumentGroup());
             g.Items.Add(d);
             f.FormBorderStyle = FormBorderStyle.None;
-            if (Client != null) f.Bounds = Client.ClientRectangle;
             f.TextChanged += (s, e) => strip?.Invalidate();
-            f.VisibleChanged += (s, e) => { if (Client != null && Documents.Contains(d)) f.Bounds = Client.ClientRectangle; };
+            f.VisibleChanged += (s, e) => { if (f.Visible && Documents.Contains(d)) Layout(d); };
             Documents.Add(d);
             DocumentAdded?.Invoke(this, new DocumentEventArgs(d));
             Refresh();
+            Layout(null);
         }
 
         internal override void RemoveForm(Form f)
@@ -202,10 +203,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
             if (fd != null) FloatDocuments.Remove(fd);
             var d = Find(f);
             if (d == null) return;
-            var g = GroupOf(d);
-            g.Items.Remove(d);
-            if (g.Items.Count == 0 && DocumentGroups.Count > 1) DocumentGroups.Remove(g);
-            if (active == d) active = null;
+            Take(d);
             Documents.Remove(d);
             Refresh();
         }
@@ -215,8 +213,45 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
             var d = f == null ? null : Find(f);
             if (d == null || d == active) return;
             active = d;
-            strip?.Invalidate();
+            Layout(d);
             DocumentActivated?.Invoke(this, new DocumentEventArgs(d));
+        }
+
+        internal override void FitAll() { Layout(null); }
+
+        // Each group shows its selected document over its share of the MDI area; the group's other documents are hidden.
+        void Layout(Document select)
+        {
+            if (arranging) return;
+            arranging = true;
+            try
+            {
+                for (int i = 0, n = DocumentGroups.Count; i < n; i++)
+                {
+                    var g = DocumentGroups[i];
+                    if (select != null && g.Items.Contains(select)) g.Selected = select;
+                    if (!g.Items.Contains(g.Selected)) g.Selected = g.Items.LastOrDefault();
+                    var r = Client?.ClientRectangle ?? Rectangle.Empty;
+                    foreach (var d in g.Items)
+                    {
+                        if (Client != null) d.Form.Bounds = orientation == Orientation.Horizontal ? new Rectangle(r.Width * i / n, 0, r.Width / n, r.Height) : new Rectangle(0, r.Height * i / n, r.Width, r.Height / n);
+                        if (d != g.Selected) { d.Form.Hide(); d.Hidden = true; }
+                        else if (d.Hidden || d == select && !d.Form.Visible) { d.Hidden = false; d.Form.Show(); }
+                    }
+                }
+            }
+            finally { arranging = false; }
+            strip?.Invalidate();
+        }
+
+        // Takes d out of its group (an emptied group goes unless it is the last); the group then shows another one.
+        void Take(Document d)
+        {
+            var g = GroupOf(d);
+            g.Items.Remove(d);
+            if (g.Items.Count == 0 && DocumentGroups.Count > 1) DocumentGroups.Remove(g);
+            if (active == d) active = null;
+            Layout(null);
         }
 
         void Refresh() { if (strip == null) return; strip.Visible = Documents.Count > 0; strip.Invalidate(); }
@@ -234,36 +269,32 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         {
             var g = d == null ? null : GroupOf(d);
             if (g == null || g.Items.Count < 2) return false;
-            g.Items.Remove(d);
             var ng = new DocumentGroup();
-            ng.Items.Add(d);
             DocumentGroups.Insert(DocumentGroups.IndexOf(g) + 1, ng);
-            strip?.Invalidate();
+            Take(d);
+            ng.Items.Add(d);
+            Layout(d);
             return true;
         }
 
         void MoveToGroup(Document d, int delta)
         {
-            var g = GroupOf(d);
-            int i = DocumentGroups.IndexOf(g) + delta;
+            int i = DocumentGroups.IndexOf(GroupOf(d)) + delta;
             if (i < 0 || i >= DocumentGroups.Count) return;
-            g.Items.Remove(d); DocumentGroups[i].Items.Add(d);
-            if (g.Items.Count == 0) DocumentGroups.Remove(g);
-            strip?.Invalidate();
+            var t = DocumentGroups[i];
+            Take(d); t.Items.Add(d); Layout(d);
         }
 
         // Floats in place: Mono disposes an MDI child whose MdiParent is cleared, so the form stays in the MDI area as a free, sizable window.
         void Float(Document d)
         {
             var f = d.Form;
-            var g = GroupOf(d);
-            g.Items.Remove(d);
-            if (g.Items.Count == 0 && DocumentGroups.Count > 1) DocumentGroups.Remove(g);
-            if (active == d) active = null;
+            Take(d);
             Documents.Remove(d);
             FloatDocuments.Add(d);
             f.FormBorderStyle = FormBorderStyle.SizableToolWindow;
             if (Client != null) f.Bounds = new Rectangle(30, 30, Client.ClientSize.Width * 2 / 3, Client.ClientSize.Height * 2 / 3);
+            f.Show();
             f.BringToFront();
             Refresh();
             Floating?.Invoke(this, new DocumentEventArgs(d));
@@ -324,7 +355,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
                 g.DrawLine(SystemPens.ControlDark, 0, Height - 1, Width, Height - 1);
                 foreach (var t in Tabs())
                 {
-                    bool act = t.Key == view.active;
+                    bool act = view.GroupOf(t.Key)?.Selected == t.Key;
                     g.FillRectangle(act ? SystemBrushes.Window : SystemBrushes.ControlLight, t.Value);
                     g.DrawRectangle(SystemPens.ControlDark, t.Value.X, t.Value.Y, t.Value.Width, t.Value.Height - (act ? 0 : 1));
                     TextRenderer.DrawText(g, t.Key.Caption, Font, new Rectangle(t.Value.X + 4, t.Value.Y, t.Value.Width - 22, t.Value.Height), SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);

@@ -233,10 +233,11 @@ namespace DevExpress.XtraVerticalGrid
                 foreach (var o in objects) p.SetValue(o, value);
             }
             catch { ok = false; }
-            if (row.Editor != null)
+            // Like a property grid, every row is re-read: setting one property may change others.
+            foreach (var r in Leaves(Rows).Where(r => r.Editor != null))
             {
                 loading = true;
-                try { row.Item.SetEditorValue(row.Editor, GetValue(row)); } catch { } finally { loading = false; }
+                try { r.Item.SetEditorValue(r.Editor, GetValue(r)); } catch { } finally { loading = false; }
             }
             return ok;
         }
