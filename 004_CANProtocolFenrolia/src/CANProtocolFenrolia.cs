@@ -93,7 +93,7 @@ namespace CANProtocolFenrolia
             {
                 return null;
             }
-            int charIndex = fullName.LastIndexOf('\\');
+            int charIndex = fullName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             if (charIndex == -1)
             {
                 return fullName;
