@@ -1,16 +1,16 @@
 namespace Common
 {
     /// <summary>
-    /// The gauge clipboard: the XML of the gauges last copied or cut, shared by every instance so
-    /// that any panel can paste it.
+    /// The gauge clipboard: the XML of the gauges last copied or cut. CtrlPanel keeps one for all
+    /// panels, so that any panel can paste it.
     /// </summary>
     public class CutPanel
     {
-        private static string s_data;
+        private string _data;
 
         public bool Wirte(string data)
         {
-            s_data = data;
+            _data = data;
             return data != null;
         }
 
@@ -19,13 +19,13 @@ namespace Common
         /// </summary>
         public bool Read(out string data)
         {
-            data = s_data;
+            data = _data;
             return data != null;
         }
 
         public bool IsCanRead()
         {
-            return s_data != null;
+            return _data != null;
         }
     }
 }

@@ -21,7 +21,7 @@ namespace Common
     /// Synchronous bus: every registered handler except the sender gets the event, in registration
     /// order, with the same ref boxes, so answers accumulate and come back to the publisher.
     /// Handlers may publish, add or remove handlers while an event is dispatched: a removed one
-    /// gets nothing more, an added one gets the next events.
+    /// gets nothing more, an added one gets the next events. Used from the UI thread only.
     /// </summary>
     public class EventPublisher : IEventPublisher
     {
@@ -29,21 +29,15 @@ namespace Common
 
         public void AddHandler(IEventHandler handler)
         {
-            lock (_handlers)
+            if (handler != null && !_handlers.Contains(handler))
             {
-                if (handler != null && !_handlers.Contains(handler))
-                {
-                    _handlers.Add(handler);
-                }
+                _handlers.Add(handler);
             }
         }
 
         public void RemoveHandler(IEventHandler handler)
         {
-            lock (_handlers)
-            {
-                _handlers.Remove(handler);
-            }
+            _handlers.Remove(handler);
         }
 
         public uint Publish(IEventHandler sender, PublicEventType nEventID)
@@ -77,19 +71,9 @@ namespace Common
         private uint Dispatch(IEventHandler sender, PublicEventType nEventID, ref object wParam, ref object lParam)
         {
             uint nRes = 0;
-            IEventHandler[] handlers;
-            lock (_handlers)
+            foreach (IEventHandler handler in _handlers.ToArray())
             {
-                handlers = _handlers.ToArray();
-            }
-            foreach (IEventHandler handler in handlers)
-            {
-                bool bRegistered;
-                lock (_handlers)
-                {
-                    bRegistered = _handlers.Contains(handler);
-                }
-                if (handler != sender && bRegistered)
+                if (handler != sender && _handlers.Contains(handler))
                 {
                     nRes |= handler.OnEvent(nEventID, sender, ref wParam, ref lParam);
                 }

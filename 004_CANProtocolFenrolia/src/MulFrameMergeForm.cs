@@ -7,14 +7,11 @@ namespace CANProtocolFenrolia
     /// </summary>
     public class MulFrameMergeForm : System.Windows.Forms.Form
     {
-        private Form1 _formTop;
-
         public MulFrameMergeForm(Form1 form)
         {
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "MulFrameMergeForm";
             this.Text = "MulFrameMergeForm";
-            _formTop = form;
         }
     }
 }

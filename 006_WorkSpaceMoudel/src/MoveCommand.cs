@@ -5,7 +5,8 @@ namespace WorkSpaceMoudel
 {
     /// <summary>
     /// 移动控件命令: the layout order (captions) before and after a drag, copied because the form
-    /// reuses its lists. Auto layout: a flat list; grid: a list of rows with "" for empty cells.
+    /// refills its two lists (with new rows) on every drag. Auto layout: a flat list; grid: a list
+    /// of rows with "" for empty cells.
     /// </summary>
     class MoveCommand : ICommand
     {
@@ -16,18 +17,8 @@ namespace WorkSpaceMoudel
         public MoveCommand(ReportForm reportForm, ArrayList selGaugePosList, ArrayList oldSeq, ArrayList newSeq)
         {
             _reportForm = reportForm;
-            _oldSeq = CopySeq(oldSeq);
-            _newSeq = CopySeq(newSeq);
-        }
-
-        private static ArrayList CopySeq(ArrayList seq)
-        {
-            ArrayList copy = new ArrayList();
-            foreach (object item in seq)
-            {
-                copy.Add(item is ArrayList ? new ArrayList((ArrayList)item) : item);
-            }
-            return copy;
+            _oldSeq = new ArrayList(oldSeq);
+            _newSeq = new ArrayList(newSeq);
         }
 
         public bool Exetuce()
@@ -57,7 +48,7 @@ namespace WorkSpaceMoudel
             }
             else
             {
-                _reportForm.LayoutTool.ApplayGaugeNameList(CopySeq(seq));
+                _reportForm.LayoutTool.ApplayGaugeNameList(seq);
             }
             _reportForm.LayoutTool.ResetAllGaugePos(true);
             return true;

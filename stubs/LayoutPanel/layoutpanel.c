@@ -5,7 +5,7 @@
 typedef struct { unsigned int id, startBit, width, bitSeq; char name[32]; } SUGINFO;
 typedef struct { unsigned int totalLen, avalLen; } LAYOUTVIEW_INFO;
 typedef void (*SugPosModifiedCallBack)(unsigned int sugID, unsigned int startBit);
-typedef struct { LAYOUTVIEW_INFO info; SUGINFO *sugs; int count, cap; SugPosModifiedCallBack cb; void *parent; unsigned int hwnd; } VIEW;
+typedef struct { LAYOUTVIEW_INFO info; SUGINFO *sugs; int count, cap; unsigned int hwnd; } VIEW;
 
 static unsigned int nextHwnd = 0x1000;
 
@@ -28,10 +28,8 @@ int RemoveSuggment(VIEW *v, unsigned int id, int redraw)
     memmove(&v->sugs[i], &v->sugs[i + 1], (v->count - i - 1) * sizeof(SUGINFO)); v->count--;
     return 1;
 }
-void RemoveAll(VIEW *v) { v->count = 0; }
-void RedrawView(VIEW *v) { }
-void SetCallBack(VIEW *v, SugPosModifiedCallBack cb) { v->cb = cb; }
-unsigned int Create(VIEW *v, void *hParent) { v->parent = hParent; v->hwnd = nextHwnd++; return v->hwnd; }
+void SetCallBack(VIEW *v, SugPosModifiedCallBack cb) { }
+unsigned int Create(VIEW *v, void *hParent) { v->hwnd = nextHwnd++; return v->hwnd; }
 unsigned int GetHwnd(VIEW *v) { return v->hwnd; }
 int MoveToTop(VIEW *v, unsigned int id, int select)
 {

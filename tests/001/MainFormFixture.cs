@@ -91,7 +91,7 @@ namespace Tests
             Pump(150);
             BarItem it = Main.GetType().GetField(item, BindingFlags.NonPublic | BindingFlags.Instance) != null ? F<BarItem>(item)
                 : F<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl").Items.First(i => i.Name == item);
-            Call(it, "PerformClick", (object)null);
+            Call(it, "PerformClick");
             Pump();
         }
 

@@ -13,6 +13,7 @@ using CANScopeNetLib;
 using Common;
 using DataSourcePanel;
 using Xunit;
+using static Tests.MainFormFixture;
 
 namespace Tests
 {
@@ -52,18 +53,6 @@ namespace Tests
             Directory.Delete(_dir, true);
         }
 
-        private static object Get(object obj, string name)
-        {
-            const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-            FieldInfo f = obj.GetType().GetField(name, all);
-            return f != null ? f.GetValue(obj) : obj.GetType().GetProperty(name, all).GetValue(obj);
-        }
-
-        private static object Call(object obj, string name, params object[] args)
-        {
-            return obj.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args);
-        }
-
         private static bool Pump(Func<bool> done, int ms = 3000)
         {
             var watch = Stopwatch.StartNew();
@@ -78,25 +67,25 @@ namespace Tests
             Pump(() => false, 300);
             if (cfgx != null)
             {
-                ((MDIControler.MDIFormCtrl)Get(f, "_mdiControl")).ClearAllForm();
+                Get<MDIControler.MDIFormCtrl>(f, "_mdiControl").ClearAllForm();
                 Assert.True((bool)Call(f, "ReadConfigValue", cfgx));
             }
             return _form = f;
         }
 
-        private static DataSourceCtrl Dock(Form1 f) { return (DataSourceCtrl)Get(f, "_dataSorcCtrl"); }
-        private static ListBox.ObjectCollection Singles(Form1 f) { return ((ListBox)Get(Dock(f), "listSingle")).Items; }
-        private static Form PanelForm(Form1 f, string type) { foreach (var d in ((DevExpress.XtraBars.Docking2010.Views.Tabbed.TabbedView)Get(f, "tabbedView1")).Documents) if (((IChildForm)d.Form).GetPanel().GetPanelType() == type) return d.Form; return null; }
-        private static ControlMoudle.GaugeBase Gauge(Form1 f) { var list = (ArrayList)Get(PanelForm(f, "Ctrl"), "CtrlList"); return list.Count > 0 ? (ControlMoudle.GaugeBase)list[0] : null; }
+        private static DataSourceCtrl Dock(Form1 f) { return Get<DataSourceCtrl>(f, "_dataSorcCtrl"); }
+        private static ListBox.ObjectCollection Singles(Form1 f) { return Get<ListBox>(Dock(f), "listSingle").Items; }
+        private static Form PanelForm(Form1 f, string type) { foreach (var d in Get<DevExpress.XtraBars.Docking2010.Views.Tabbed.TabbedView>(f, "tabbedView1").Documents) if (((IChildForm)d.Form).GetPanel().GetPanelType() == type) return d.Form; return null; }
+        private static ControlMoudle.GaugeBase Gauge(Form1 f) { var list = Get<ArrayList>(PanelForm(f, "Ctrl"), "CtrlList"); return list.Count > 0 ? (ControlMoudle.GaugeBase)list[0] : null; }
         private static Point Center(Control c) { return c.PointToScreen(new Point(c.Width / 2, c.Height / 2)); }
-        private static string Status(Form1 f) { return ((DevExpress.XtraBars.BarStaticItem)Get(f, "siStatus")).Caption; }
+        private static string Status(Form1 f) { return Get<DevExpress.XtraBars.BarStaticItem>(f, "siStatus").Caption; }
 
         // Protocol loaded, a gauge bound to EngineSpeed by a drop, VehicleSpeed dropped on the data panel.
         private Form1 Prepare()
         {
             var f = Open();
-            ((Common.EventPublisher)Get(f, "_enentPubliser")).Publish(f, PublicEventType.DBCFileSet, _ccp);
-            ((Common.EventPublisher)Get(f, "_enentPubliser")).Publish(f, PublicEventType.DrawCtrlCmd, ControlMoudle.GaugeType.FullGauge, new Point(-10, -10));
+            Get<EventPublisher>(f, "_enentPubliser").Publish(f, PublicEventType.DBCFileSet, _ccp);
+            Get<EventPublisher>(f, "_enentPubliser").Publish(f, PublicEventType.DrawCtrlCmd, ControlMoudle.GaugeType.FullGauge, new Point(-10, -10));
             Pump(() => Gauge(f) != null);
             Dock(f).DropSingle("EngineSpeed", Center(Gauge(f).CtrlGauge));
             Form data = PanelForm(f, "Data");
@@ -118,11 +107,11 @@ namespace Tests
         {
             var f = Open();
             object path = "";
-            ((Common.EventPublisher)Get(f, "_enentPubliser")).Publish(f, PublicEventType.DBCFileSet, _ccp);
-            ((Common.EventPublisher)Get(f, "_enentPubliser")).Publish(f, PublicEventType.DBCFileGet, ref path);
+            Get<EventPublisher>(f, "_enentPubliser").Publish(f, PublicEventType.DBCFileSet, _ccp);
+            Get<EventPublisher>(f, "_enentPubliser").Publish(f, PublicEventType.DBCFileGet, ref path);
             Assert.Equal(_ccp, path);
             Assert.Equal(new object[] { "EngineSpeed", "CoolantTemp", "VehicleSpeed", "Gear" }, new ArrayList(Singles(f)).ToArray());
-            Assert.Equal(4, ((PropertyPanel.PropertyCtrl)Get(f, "_propertyCtrl")).DataSourceList.Count);
+            Assert.Equal(4, Get<PropertyPanel.PropertyCtrl>(f, "_propertyCtrl").DataSourceList.Count);
         }
 
         [Fact]
@@ -144,7 +133,7 @@ namespace Tests
                     if (d.Text == "选择信号") { timer.Stop(); ((ListBox)d.Controls[0]).SelectedItem = "Gear"; d.DialogResult = DialogResult.OK; break; }
             };
             timer.Start();
-            var property = (PropertyPanel.PropertyCtrl)Get(f, "_propertyCtrl");
+            var property = Get<PropertyPanel.PropertyCtrl>(f, "_propertyCtrl");
             property.EventPublisher.Publish(property, PublicEventType.ShowDataWindow, new Point(-1, -1));
             Assert.Equal("Gear", Gauge(f).GetPropertyObj().GetProperty("Data"));
         }
@@ -170,8 +159,8 @@ namespace Tests
             sender.SendData(0, Frame(0x100, 0x40, 0x1F));
             sender.SendData(0, Frame(0x200, 0x4B, 0x23));
             Assert.True(Pump(() => Math.Abs(Convert.ToDouble(Gauge(f).GetPropertyObj().GetType().GetProperty("Value").GetValue(Gauge(f).GetPropertyObj())) - 2000) < 0.01));
-            var chart = Get(PanelForm(f, "Data"), "_dataChart");
-            Assert.True(Pump(() => ((System.Collections.Generic.List<double>)Get(((IList)Get(chart, "_singles"))[0], "values")).Exists(v => Math.Abs(v - 120.2) < 1e-6)));
+            var chart = Get<object>(PanelForm(f, "Data"), "_dataChart");
+            Assert.True(Pump(() => Get<System.Collections.Generic.List<double>>(Get<IList>(chart, "_singles")[0], "values").Exists(v => Math.Abs(v - 120.2) < 1e-6)));
             sender.Stop();
         }
 

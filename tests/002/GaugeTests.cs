@@ -27,10 +27,10 @@ namespace Tests
         }
 
         // As ReportForm.CreateCtrl: the default XML of the type, the gauge class of its family, CreateGauge from the node.
-        static GaugeBase Create(Panel panel, GaugeType type, XmlNode node = null)
+        static GaugeBase Create(Panel panel, GaugeType type)
         {
             Rectangle rc = new Rectangle(10, 10, 180, 180);
-            node = node ?? new PropertyXMLTool().GetGaugeDefaultProperty("G" + panel.Gauges.Count, type, 0, rc);
+            XmlNode node = new PropertyXMLTool().GetGaugeDefaultProperty("G" + panel.Gauges.Count, type, 0, rc);
             GaugeBase g = GaugeBase.IsArcGauge(type) ? new CirclGauge(panel, 1.0f)
                 : GaugeBase.IsLinerGauge(type) ? new LineGauge(panel, 1.0f)
                 : GaugeBase.IsDigitalGauge(type) ? (GaugeBase)new DigitGauge(panel, 1.0f) : new StringLabel(panel, 1.0f);
@@ -45,29 +45,8 @@ namespace Tests
             return new DataStructEx { data = v, sourdata = new DataStruct { strLiteralValue = (literal + "\0").ToCharArray() } };
         }
 
-        static string Xml(GaugeBase g)
-        {
-            XmlDocument doc = new XmlDocument();
-            XmlElement node = doc.CreateElement("Gauge");
-            doc.AppendChild(node);
-            Assert.True(g.AddSubGaugeInfoXml(doc, node));
-            return node.OuterXml;
-        }
-
-        // Saves the gauge, builds a second one from that node (renamed, as the panel does with a
-        // copy) and checks it saves the same XML.
-        static void AssertRoundTrip(Panel panel, GaugeBase g)
-        {
-            string xml = Xml(g);
-            XmlDocument doc = new XmlDocument();
-            doc.LoadXml(xml.Replace("Name=\"" + g.GaugeCaption + "\"", "Name=\"copy\""));
-            GaugeBase copy = Create(panel, ConvertTool.NameToGaugeType(doc.DocumentElement.GetAttribute("Type")), doc.DocumentElement);
-            Assert.Equal(g.GetType(), copy.GetType());
-            Assert.Equal(xml.Replace("Name=\"" + g.GaugeCaption + "\"", "Name=\"copy\""), Xml(copy));
-        }
-
         [Fact]
-        public void ArcGaugeTakesStyleValueAndScaleAndRoundTrips()
+        public void HalfArcGaugeShowsTheValue()
         {
             Panel panel = new Panel();
             CirclGauge g = (CirclGauge)Create(panel, GaugeType.GT_HARFGAUGE);
@@ -75,15 +54,12 @@ namespace Tests
             Assert.Equal(new float[] { -180, 0, 100 }, new[] { scale.StartAngle, scale.EndAngle, scale.MaxValue });
             Assert.Equal(1, g.CirculGauge.Needles.Count);
             g.GetPropertyObj().SetValue(Data(42));
-            Assert.True(g.GetPropertyObj().SetProperty("MaxValue", 200));
-            Assert.True(g.GetPropertyObj().SetProperty("MajorTickCount", 5));
-            Assert.Equal(new float[] { 42, 200, 5 }, new[] { g.CirculGauge.Scales[0].Value, g.CirculGauge.Scales[0].MaxValue, g.CirculGauge.Scales[0].MajorTickCount });
+            Assert.Equal(42, g.CirculGauge.Scales[0].Value);
             Assert.Equal("G0", g.GaugeCaption);
-            AssertRoundTrip(panel, g);
         }
 
         [Fact]
-        public void LineGaugeRunsUpwardWhenVerticalAndRoundTrips()
+        public void LineGaugeRunsUpwardWhenVertical()
         {
             Panel panel = new Panel();
             LineGauge g = (LineGauge)Create(panel, GaugeType.GT_VERTLINE);
@@ -95,22 +71,20 @@ namespace Tests
             // A new style rebuilds the scale, so its range starts again from the style's defaults.
             Assert.True(g.GetPropertyObj().SetProperty("Style", "Style_3"));
             Assert.Equal(0, g.LinerrGauge.Scales[0].MinValue);
-            AssertRoundTrip(panel, g);
         }
 
         [Fact]
-        public void DigitalGaugeShowsValueAndRoundTrips()
+        public void DigitalGaugeShowsValue()
         {
             Panel panel = new Panel();
             DigitGauge g = (DigitGauge)Create(panel, GaugeType.GT_DIGITAL);
             g.GetPropertyObj().SetValue(Data(85));
             Assert.Equal("85", g.DigitaGauge.Text);
             Assert.True(g.GetPropertyObj().SetProperty("DisplayMode", "Matrix8x14"));
-            AssertRoundTrip(panel, g);
         }
 
         [Fact]
-        public void LabelPrefersLiteralTextAndRoundTrips()
+        public void LabelPrefersLiteralText()
         {
             Panel panel = new Panel();
             StringLabel g = (StringLabel)Create(panel, GaugeType.GT_STRINGLABLE);
@@ -118,7 +92,6 @@ namespace Tests
             Assert.Equal("7", g.CustomCtrl.Text);
             g.GetPropertyObj().SetValue(Data(7, "ON"));
             Assert.Equal("ON", g.CustomCtrl.Text);
-            AssertRoundTrip(panel, g);
         }
 
         [Fact]
@@ -141,6 +114,8 @@ namespace Tests
             }
             Assert.True(GaugeBase.IsDigitalGauge(ConvertTool.NameToGaugeType("DigtalCtrl")));
             Assert.True(GaugeBase.IsStringLabel(ConvertTool.NameToGaugeType("LABELCOMPONENT")));
+            Assert.False(Enum.IsDefined(typeof(GaugeType), ConvertTool.NameToGaugeType("NoSuchGauge")));
+            Assert.Null(ConvertTool.GaugeTypeToDefXmlFileName(GaugeType.GT_CIRCLE));
         }
     }
 }

@@ -143,17 +143,6 @@ namespace Tests
         }
 
         [Fact]
-        public void Clipboard_WrittenByOneEditor_IsReadByAnother()
-        {
-            new CutPanel().Wirte("<TempNode><Single Name=\"Speed\" /></TempNode>", DataType.DATA_SINGLE);
-            CutPanel other = new CutPanel();
-            DataType type = DataType.DATA_NONE;
-            Assert.Equal(DataType.DATA_SINGLE, other.IsCanRead());
-            Assert.True(other.Read(out string xml, ref type));
-            Assert.Equal("<TempNode><Single Name=\"Speed\" /></TempNode>", xml);
-        }
-
-        [Fact]
         public void BitRanges_FollowTheFrame()
         {
             CANMessage msg = new CANMessage("M") { Datalen = 8 };

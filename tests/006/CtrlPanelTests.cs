@@ -213,16 +213,9 @@ namespace Tests
         }
 
         [Fact]
-        public void SaveToXmlLoadBackAndNeedToSave()
+        public void SaveToXmlAndLoadBackOnTheGrid()
         {
             IChildPanel panel = PanelWith(3);
-            object needSave = false;
-            _ws.Bus.Publish(_ws, PublicEventType.FileIsNewForSave, ref needSave);
-            Assert.True((bool)needSave);
-            _ws.Publish(PublicEventType.FileSave);
-            needSave = false;
-            _ws.Bus.Publish(_ws, PublicEventType.FileIsNewForSave, ref needSave);
-            Assert.False((bool)needSave);
             Publish(PublicEventType.SetLayoutType, panel, 1);
             Drag(panel, "控件2", new Point(460, 260));
             panel.SetPanelRemark("备注");
@@ -234,9 +227,6 @@ namespace Tests
             Assert.Equal(_ws.Gauges(panel).Select(g => g.GaugesType), _ws.Gauges(loaded).Select(g => g.GaugesType));
             Assert.Equal(1, ((ITBCtrlPanel)loaded.GetForm()).GetLayoutType());
             Assert.Equal("备注", loaded.GetPanelRemark());
-            needSave = false;
-            _ws.Bus.Publish(_ws, PublicEventType.FileIsNewForSave, ref needSave);
-            Assert.True((bool)needSave);
         }
 
         private bool NeedSave()

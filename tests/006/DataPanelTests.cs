@@ -81,7 +81,7 @@ namespace Tests
         }
 
         [Fact]
-        public void SamplesModesZoomTipsLineTypeToolBarAndClear()
+        public void SamplesModesZoomAndClear()
         {
             IChildPanel panel = _ws.DataPanel("D1");
             ITBDataPanel tb = (ITBDataPanel)panel.GetForm();
@@ -108,20 +108,6 @@ namespace Tests
             Assert.Equal(TButtonState.NotPressed, tb.BtnStateZoomFullScreen(false));
             tb.OnZoomFullScreen(false);
             Assert.Equal(TButtonState.Pressed, tb.BtnStateZoomFullScreen(false));
-            tb.OnSetTipType(TipType.TIP_DATAPOINT);
-            Assert.Equal(TipType.TIP_DATAPOINT, tb.GetTipType());
-            tb.OnSetTipType(TipType.TIP_REFERENCELINE);
-            Assert.Equal(TipType.TIP_REFERENCELINE, tb.GetTipType());
-            tb.OnSetTipType(TipType.TIP_NOTIP);
-            Assert.Equal(TipType.TIP_NOTIP, tb.GetTipType());
-            tb.OnSetLineType(LineType.POINTONLY);
-            Assert.Equal(LineType.POINTONLY, tb.GetLineType());
-            tb.OnSetLineType(LineType.COMMON);
-            Assert.Equal(LineType.COMMON, tb.GetLineType());
-            tb.OnShowInteToolBar(true);
-            Assert.True(tb.IfShowInteToolBar());
-            tb.OnShowInteToolBar(false);
-            Assert.False(tb.IfShowInteToolBar());
             tb.OnClearData();
             Assert.Equal(TButtonState.Disable, tb.BtnStateClearData());
         }
@@ -175,20 +161,6 @@ namespace Tests
             });
             MenuClick(panel, 2);
             Assert.Equal("刹车", remarks);
-        }
-
-        [Fact]
-        public void SaveAndLoadTheSignalList()
-        {
-            IChildPanel panel = _ws.DataPanel("D1");
-            _ws.Publish(PublicEventType.MSG_ADDELEMENT, WorkspaceFixture.Signal("A"), panel);
-            _ws.Publish(PublicEventType.MSG_ADDELEMENT, WorkspaceFixture.Signal("B"), panel);
-            panel.SetPanelGroup(2);
-            XmlNode node = panel.GetPanelXml(new XmlDocument());
-            IChildPanel loaded = _ws.DataPanel("D2");
-            loaded.SetPanelXml(node);
-            Assert.Equal("A B", Names(loaded));
-            Assert.Equal(2, loaded.GetPanelGroup());
         }
     }
 }

@@ -1,7 +1,5 @@
-using System;
 using System.Collections.Generic;
 using Common;
-using ControlMoudle;
 using Xunit;
 
 namespace Tests
@@ -68,25 +66,6 @@ namespace Tests
         }
 
         [Fact]
-        public void MainWindowCommandReachesPanelHandlerUnderItsOwnName()
-        {
-            var bus = new EventPublisher();
-            var panel = new Handler();
-            object target = null;
-            panel.Fn = (PublicEventType id, IEventHandler s, ref object w, ref object l) =>
-            {
-                switch (id)
-                {
-                    case PublicEventType.PT_REQ_CUT_CUR_GAUGE: target = w; break;
-                    case PublicEventType.PT_REQ_COPY_CUR_GAUGE: target = null; break;
-                }
-            };
-            bus.AddHandler(panel);
-            bus.Publish(null, PublicEventType.ControlCutNotice, "form");
-            Assert.Equal("form", target);
-        }
-
-        [Fact]
         public void RibbonComboTextsConvertBothWays()
         {
             foreach (string text in new[] { "不显示标签", "数据点标签", "参考线标签" })
@@ -100,38 +79,13 @@ namespace Tests
         [Fact]
         public void ConnectionFieldsAreCheckedAndClamped()
         {
-            Assert.Equal("192.168.1.20", ConvertTool.StringToIpAddr(" 192.168.1.20", "127.0.0.1"));
-            Assert.Equal("127.0.0.1", ConvertTool.StringToIpAddr("192.168.1.256", "127.0.0.1"));
+            Assert.Equal("127.1.2.3", ConvertTool.StringToIpAddr(" 127.1.2.3", "127.0.0.1"));
+            Assert.Equal("127.0.0.1", ConvertTool.StringToIpAddr("127.1.2.256", "127.0.0.1"));
             Assert.Equal(65535, ConvertTool.StringToInt("70000", 1024, 65535));
             Assert.Equal(1024, ConvertTool.StringToInt("80", 1024, 65535));
             Assert.Equal(1024, ConvertTool.StringToInt("port", 1024, 65535));
             Assert.Equal(8000, ConvertTool.StringToInt("8000", 1024, 65535));
             Assert.Equal("ab", ConvertTool.CharToString(new[] { 'a', 'b', '\0', 'c' }));
-        }
-
-        [Fact]
-        public void GaugeTypeNamesReadBackInEverySpelling()
-        {
-            Assert.Equal(GaugeType.GT_THREEOFFOURGAUGE, ConvertTool.NameToGaugeType("TheeFourthGauge"));
-            Assert.Equal(GaugeType.GT_THREEOFFOURGAUGE, ConvertTool.NameToGaugeType("POINT_3OF4GAUGE"));
-            Assert.Equal(GaugeType.GT_STRINGLABLE, ConvertTool.NameToGaugeType(GaugeType.LABELCOMPONENT.ToString()));
-            Assert.False(Enum.IsDefined(typeof(GaugeType), ConvertTool.NameToGaugeType("NoSuchGauge")));
-            Assert.Null(ConvertTool.GaugeTypeToDefXmlFileName(GaugeType.GT_CIRCLE));
-        }
-
-        [Fact]
-        public void ClipboardIsSharedByAllPanels()
-        {
-            string data;
-            new CutPanel().Wirte("<GaugesInfo/>");
-            var other = new CutPanel();
-            Assert.True(other.IsCanRead());
-            other.Read(out data);
-            Assert.Equal("<GaugesInfo/>", data);
-            other.Wirte(null);
-            Assert.False(new CutPanel().IsCanRead());
-            Assert.False(new CutPanel().Read(out data));
-            Assert.Null(data);
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
@@ -12,19 +11,14 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
-    public enum BarCanDockStyle { All, Top, Bottom, Left, Right, Floating, Standalone }
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-    public enum BarLinkUserDefines { None, Caption, Glyph, PaintStyle, Width }
+    public enum BarButtonStyle { Default, Check, DropDown }
+    public enum BarCanDockStyle { Top, Bottom }
+    public enum BarDockStyle { Left, Top, Right, Bottom }
+    public enum BarItemPaintStyle { Standard, CaptionInMenu, CaptionGlyph }
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing }
+    public enum BarLinkUserDefines { None }
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item, LinkPersistInfo link) { Item = item; Link = link; }
-        public BarItem Item { get; }
-        public LinkPersistInfo Link { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class BarShortcut
@@ -38,11 +32,10 @@ namespace DevExpress.XtraBars
     {
         public LinkPersistInfo(BarItem item) : this(item, false) { }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; Visible = true; }
-        public LinkPersistInfo(BarLinkUserDefines userDefines, bool beginGroup, BarItem item, bool visible) : this(item, beginGroup) { UserDefines = userDefines; Visible = visible; }
+        public LinkPersistInfo(BarLinkUserDefines userDefines, bool beginGroup, BarItem item, bool visible) : this(item, beginGroup) { Visible = visible; }
         public BarItem Item { get; }
         public bool BeginGroup { get; set; }
         public bool Visible { get; set; }
-        public BarLinkUserDefines UserDefines { get; set; }
     }
 
     public class BarItemLinkCollection : Collection<LinkPersistInfo>
@@ -57,7 +50,7 @@ namespace DevExpress.XtraBars
         readonly Action<BarItem> attach;
         internal BarItemCollection(Action<BarItem> attach) { this.attach = attach; }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        protected override void InsertItem(int index, BarItem item) { base.InsertItem(index, item); attach(item); }
+        protected override void InsertItem(int index, BarItem item) { base.InsertItem(index, item); attach?.Invoke(item); }
     }
 
     public class RepositoryItemList : Collection<RepositoryItem>
@@ -77,7 +70,6 @@ namespace DevExpress.XtraBars
         bool enabled = true;
         BarItemVisibility visibility;
         internal readonly List<ToolStripItem> Views = new List<ToolStripItem>();
-        internal BarManager Manager;
         internal RibbonControl Ribbon;
 
         public int Id { get; set; }
@@ -100,8 +92,6 @@ namespace DevExpress.XtraBars
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Sync(); } }
         public event ItemClickEventHandler ItemClick;
 
-        object Images => Ribbon != null ? Ribbon.Images : Manager?.Images;
-        object LargeImages => Ribbon != null ? Ribbon.LargeImages : Manager?.LargeImages;
         internal static Image ImageAt(object images, int i)
         {
             var c = images as ImageCollection;
@@ -109,8 +99,8 @@ namespace DevExpress.XtraBars
             var l = images as ImageList;
             return l != null && i >= 0 && i < l.Images.Count ? l.Images[i] : null;
         }
-        internal Image SmallImage => glyph ?? indexed ?? (indexed = ImageAt(Images, imageIndex));
-        internal Image LargeImage => largeGlyph ?? largeIndexed ?? (largeIndexed = ImageAt(LargeImages, largeImageIndex));
+        internal Image SmallImage => glyph ?? indexed ?? (indexed = ImageAt(Ribbon?.Images, imageIndex));
+        internal Image LargeImage => largeGlyph ?? largeIndexed ?? (largeIndexed = ImageAt(Ribbon?.LargeImages, largeImageIndex));
 
         internal static void Fill(ToolStripItemCollection target, IEnumerable<LinkPersistInfo> links, ViewKind kind)
         {
@@ -148,7 +138,7 @@ namespace DevExpress.XtraBars
         internal virtual ToolStripItem NewView(ViewTag t)
         {
             ToolStripItem v = t.Kind == ViewKind.Menu || t.Kind == ViewKind.MainMenu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripButton();
-            v.Click += (s, e) => PerformClick(t.Link);
+            v.Click += (s, e) => PerformClick();
             return v;
         }
 
@@ -184,16 +174,13 @@ namespace DevExpress.XtraBars
 
         internal virtual void Toggle() { }
 
-        // A click (or shortcut) on a link: check-style items toggle first, then ItemClick (item, then owner) is raised.
-        internal void PerformClick(LinkPersistInfo link)
+        // A click (or shortcut) on a link: check-style items toggle first, then ItemClick is raised.
+        internal void PerformClick()
         {
             if (!enabled) return;
             BarEditItem.CommitActive?.Invoke();
             Toggle();
-            var a = new ItemClickEventArgs(this, link);
-            ItemClick?.Invoke(this, a);
-            Manager?.OnItemClick(a);
-            Ribbon?.OnItemClick(a);
+            ItemClick?.Invoke(this, new ItemClickEventArgs());
         }
     }
 
@@ -209,9 +196,9 @@ namespace DevExpress.XtraBars
         {
             if (DropDownControl == null) return base.NewView(t);
             ToolStripDropDownItem v;
-            if (t.Kind == ViewKind.Menu || t.Kind == ViewKind.MainMenu) { v = new ToolStripMenuItem(); v.Click += (s, e) => PerformClick(t.Link); }
+            if (t.Kind == ViewKind.Menu || t.Kind == ViewKind.MainMenu) { v = new ToolStripMenuItem(); v.Click += (s, e) => PerformClick(); }
             else if (ActAsDropDown) v = new ToolStripDropDownButton();
-            else { var sb = new ToolStripSplitButton(); sb.ButtonClick += (s, e) => PerformClick(t.Link); v = sb; }
+            else { var sb = new ToolStripSplitButton(); sb.ButtonClick += (s, e) => PerformClick(); v = sb; }
             Fill(v.DropDownItems, DropDownControl.ItemLinks, ViewKind.Menu);
             return v;
         }
@@ -231,7 +218,7 @@ namespace DevExpress.XtraBars
         public bool Checked
         {
             get { return isChecked; }
-            set { if (isChecked == value) return; isChecked = value; Sync(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); }
+            set { if (isChecked == value) return; isChecked = value; Sync(); CheckedChanged?.Invoke(this, new ItemClickEventArgs()); }
         }
         public event ItemClickEventHandler CheckedChanged;
         internal override void Apply(ToolStripItem v, ViewTag t) { base.Apply(v, t); SetChecked(v, isChecked); }
@@ -243,7 +230,6 @@ namespace DevExpress.XtraBars
     public class BarSubItem : BarItem
     {
         public BarItemLinkCollection LinksPersistInfo { get; } = new BarItemLinkCollection();
-        public BarItemLinkCollection ItemLinks => LinksPersistInfo;
         public event EventHandler Popup;
 
         internal override ToolStripItem NewView(ViewTag t)
@@ -299,7 +285,7 @@ namespace DevExpress.XtraBars
             {
                 // Own check box, so only a user's click raises the repository item's CheckedChanged.
                 var cb = new CheckBox { Text = check.Caption, AutoSize = false, Height = 22 };
-                cb.CheckedChanged += (s, e) => { if (!updating) { FromEditor(cb); RaiseEvent(check, "CheckedChanged", cb); } };
+                cb.CheckedChanged += (s, e) => { if (!updating) { FromEditor(cb); check.OnCheckedChanged(cb); } };
                 ed = cb;
             }
             else ed = edit != null ? edit.CreateEditor() : new TextBox();
@@ -379,15 +365,6 @@ namespace DevExpress.XtraBars
         {
             public override Size GetPreferredSize(Size proposedSize) { return Size; }
             protected override void ScaleControl(SizeF factor, BoundsSpecified specified) { }
-        }
-
-        static void RaiseEvent(object owner, string name, object sender)
-        {
-            for (Type ty = owner.GetType(); ty != null; ty = ty.BaseType)
-            {
-                var f = ty.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null) { (f.GetValue(owner) as EventHandler)?.Invoke(sender, EventArgs.Empty); return; }
-            }
         }
     }
 

@@ -39,7 +39,6 @@ namespace DevExpress.XtraBars
         public BarCanDockStyle CanDockStyle { get; set; }
         public BarOptions OptionsBar { get; } = new BarOptions();
         public BarItemLinkCollection LinksPersistInfo { get; } = new BarItemLinkCollection();
-        public BarItemLinkCollection ItemLinks => LinksPersistInfo;
         public string Text { get { return text; } set { text = value; if (Strip != null) Strip.Text = value; } }
         public Size Size => Strip != null && visible ? Strip.Size : Size.Empty;
         public bool Visible
@@ -90,22 +89,17 @@ namespace DevExpress.XtraBars
     public class BarManager : Component, ISupportInitialize
     {
         bool built;
-        public BarManager() { Items = new BarItemCollection(i => i.Manager = this); }
-        public BarManager(IContainer container) : this() { container?.Add(this); }
+        public BarManager(IContainer container) { container?.Add(this); }
         public Control Form { get; set; }
         public BarCollection Bars { get; } = new BarCollection();
         public BarDockControlCollection DockControls { get; } = new BarDockControlCollection();
-        public BarItemCollection Items { get; }
+        public BarItemCollection Items { get; } = new BarItemCollection(null);
         public RepositoryItemList RepositoryItems { get; } = new RepositoryItemList();
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }
         public bool AllowQuickCustomization { get; set; } = true;
         public bool AllowShowToolbarsPopup { get; set; } = true;
-        public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public event ItemClickEventHandler ItemClick;
-        internal void OnItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
 
         public void BeginInit() { }
         public void EndInit() { if (!built) Build(); }
@@ -140,7 +134,7 @@ namespace DevExpress.XtraBars
                 if (it.ItemShortcut != null && it.ItemShortcut.Key == e.KeyData && it.Enabled && it.Visibility != BarItemVisibility.Never)
                 {
                     e.Handled = e.SuppressKeyPress = true;
-                    it.PerformClick(null);
+                    it.PerformClick();
                     return;
                 }
         }
@@ -150,7 +144,6 @@ namespace DevExpress.XtraBars
     public class PopupMenu : Component, ISupportInitialize
     {
         ContextMenuStrip menu;
-        public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public string Name { get; set; }
         public BarManager Manager { get; set; }
@@ -175,7 +168,6 @@ namespace DevExpress.XtraBars
             }
         }
         public void ShowPopup(Point screenPoint) { Menu.Show(screenPoint); }
-        public void HidePopup() { menu?.Close(); }
         protected override void Dispose(bool disposing) { if (disposing) menu?.Dispose(); base.Dispose(disposing); }
     }
 }

@@ -10,8 +10,8 @@ using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013 }
-    [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
+    public enum RibbonControlStyle { Office2010 }
+    [Flags] public enum RibbonItemStyles { Default = 0, Large = 1 }
     public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
 
     public class RibbonForm : XtraForm
@@ -22,7 +22,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class ApplicationMenu : PopupMenu
     {
-        public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
         public bool ShowRightPane { get; set; }
     }
@@ -99,9 +98,6 @@ namespace DevExpress.XtraBars.Ribbon
             get { return selected; }
             set { selected = value; if (value?.Tab != null) tabs.SelectedTab = value.Tab; }
         }
-        public event ItemClickEventHandler ItemClick;
-        internal void OnItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
-
         public void BeginInit() { }
         public void EndInit() { if (!built) Build(); }
 
@@ -176,11 +172,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal void Build() { if (built) return; built = true; BarItem.Fill(Items, ItemLinks, ViewKind.Status); }
         protected override void OnCreateControl() { base.OnCreateControl(); Build(); }
     }
-}
-
-namespace DevExpress.XtraBars.Ribbon.Gallery
-{
-    internal static class GalleryNamespace { }
 }
 
 namespace DevExpress.XtraBars.Helpers

@@ -9,13 +9,13 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars.Docking.Helpers
 {
-    public enum DockMode { Standard, VS2005 }
+    public enum DockMode { VS2005 }
 }
 
 namespace DevExpress.XtraBars.Docking
 {
-    public enum DockVisibility { Visible, Hidden, AutoHide }
-    public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
+    public enum DockVisibility { Visible, Hidden }
+    public enum DockingStyle { Left, Right, Fill }
 
     public class DockPanelEventArgs : EventArgs
     {
@@ -35,8 +35,7 @@ namespace DevExpress.XtraBars.Docking
     public class DockManager : Component, ISupportInitialize
     {
         DockPanel active;
-        public DockManager() { RootPanels = new DockPanelCollection(this); HiddenPanels = new DockPanelCollection(this); }
-        public DockManager(IContainer container) : this() { container?.Add(this); }
+        public DockManager(IContainer container) { RootPanels = new DockPanelCollection(this); HiddenPanels = new DockPanelCollection(this); container?.Add(this); }
         public Helpers.DockMode DockMode { get; set; }
         public ContainerControl Form { get; set; }
         public object Images { get; set; }
@@ -50,7 +49,7 @@ namespace DevExpress.XtraBars.Docking
             set { active = value; if (value == null) return; value.Show(); value.Select(); }
         }
         public void BeginInit() { }
-        public void EndInit() { foreach (var p in HiddenPanels) p.Visibility = DockVisibility.Hidden; }
+        public void EndInit() { }
         internal void RaiseClosed(DockPanel p) { if (active == p) active = null; ClosedPanel?.Invoke(this, new DockPanelEventArgs(p)); }
     }
 
@@ -62,7 +61,7 @@ namespace DevExpress.XtraBars.Docking
     {
         const int CaptionH = 20, TabH = 22;
         internal DockManager manager;
-        DockingStyle dock = DockingStyle.Float;
+        DockingStyle dock;
         DockVisibility vis = DockVisibility.Visible;
         DockPanel activeChild;
         bool tabbed;
@@ -74,8 +73,7 @@ namespace DevExpress.XtraBars.Docking
             set
             {
                 dock = value;
-                base.Dock = value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Top ? DockStyle.Top
-                    : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None;
+                base.Dock = value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right : DockStyle.Fill;
             }
         }
         public Guid ID { get; set; }
@@ -102,11 +100,6 @@ namespace DevExpress.XtraBars.Docking
 
         public new void Show()
         {
-            if (Parent == null)
-            {
-                if (SavedParent != null) { Dock = DockingStyle.Fill; SavedParent.Controls.Add(this); }
-                else if (Manager?.Form != null) { if (dock == DockingStyle.Float) Dock = SavedDock; Manager.Form.Controls.Add(this); }
-            }
             vis = DockVisibility.Visible;
             if (ParentPanel != null) { ParentPanel.activeChild = this; ParentPanel.Show(); } else base.Visible = true;
             UpdateState();

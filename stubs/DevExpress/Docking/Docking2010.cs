@@ -12,17 +12,11 @@ using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 
 namespace DevExpress.XtraBars.Docking2010.Customization { internal static class NamespaceMarker { } }
-namespace DevExpress.XtraTabbedMdi { public enum CloseTabOnMiddleClick { Default, Never, OnMouseDown, OnMouseUp } }
+namespace DevExpress.XtraTabbedMdi { public enum CloseTabOnMiddleClick { Default, OnMouseUp } }
 
 namespace DevExpress.XtraBars.Docking2010.Base
 {
-    public enum CollectionChangedType { ElementAdded, ElementRemoved }
-    public class CollectionChangedEventArgs<T> : EventArgs
-    {
-        public CollectionChangedEventArgs(T element, CollectionChangedType type) { Element = element; ChangedType = type; }
-        public T Element { get; }
-        public CollectionChangedType ChangedType { get; }
-    }
+    public class CollectionChangedEventArgs<T> : EventArgs { }
     public delegate void CollectionChangedHandler<T>(CollectionChangedEventArgs<T> ea);
 }
 
@@ -33,7 +27,6 @@ namespace DevExpress.XtraBars.Docking2010
         Form mdiParent;
         BaseView view;
         MdiClient client;
-        public DocumentManager() { }
         public DocumentManager(IContainer container) { container?.Add(this); }
         public object MenuManager { get; set; }
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
@@ -82,12 +75,11 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
     public abstract class BaseView : Component
     {
-        internal MdiClient Client;
         internal abstract void Attach(Form parent, MdiClient client);
         internal abstract void AddForm(Form f);
         internal abstract void RemoveForm(Form f);
         internal abstract void ChildActivated(Form f);
-        internal virtual void FitAll() { if (Client != null) foreach (var f in Client.Controls.OfType<Form>()) if (f.FormBorderStyle == FormBorderStyle.None) f.Bounds = Client.ClientRectangle; }
+        internal abstract void FitAll();
     }
 
     public class DocumentEventArgs : EventArgs
@@ -128,8 +120,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         public bool Contains(BaseDocument d) { return list.Contains(d); }
         // Clearing closes the documents' forms.
         public void Clear() { foreach (var d in list.ToArray()) { d.Form.Close(); Remove(d); } }
-        internal void Add(BaseDocument d) { list.Add(d); CollectionChanged?.Invoke(new CollectionChangedEventArgs<BaseDocument>(d, CollectionChangedType.ElementAdded)); }
-        internal void Remove(BaseDocument d) { if (list.Remove(d)) CollectionChanged?.Invoke(new CollectionChangedEventArgs<BaseDocument>(d, CollectionChangedType.ElementRemoved)); }
+        internal void Add(BaseDocument d) { list.Add(d); CollectionChanged?.Invoke(new CollectionChangedEventArgs<BaseDocument>()); }
+        internal void Remove(BaseDocument d) { if (list.Remove(d)) CollectionChanged?.Invoke(new CollectionChangedEventArgs<BaseDocument>()); }
         public IEnumerator<BaseDocument> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
@@ -152,11 +144,10 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
     public class TabbedView : BaseView, ISupportInitialize
     {
         TabStrip strip;
-        Form parent;
+        MdiClient Client;
         Document active;
         Orientation orientation;
-        public TabbedView() { Controller = new TabbedViewController(this); }
-        public TabbedView(IContainer container) : this() { container?.Add(this); }
+        public TabbedView(IContainer container) { Controller = new TabbedViewController(this); container?.Add(this); }
         public DocumentCollection Documents { get; } = new DocumentCollection();
         public DocumentCollection FloatDocuments { get; } = new DocumentCollection();
         public List<DocumentGroup> DocumentGroups { get; } = new List<DocumentGroup>();
@@ -173,7 +164,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 
         internal override void Attach(Form parent, MdiClient client)
         {
-            this.parent = parent; Client = client;
+            Client = client;
             if (strip == null) { strip = new TabStrip(this) { Dock = DockStyle.Top, Visible = Documents.Count > 0 }; parent.Controls.Add(strip); }
             strip.BringToFront(); client.BringToFront();
         }

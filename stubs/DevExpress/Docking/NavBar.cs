@@ -8,8 +8,8 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraNavBar
 {
-    public enum NavBarDragDrop { None, Default, AllowDrag, AllowDrop, AllowOuterDrop }
-    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
+    public enum NavBarDragDrop { None }
+    public enum NavBarGroupStyle { Default, SmallIconsList }
 
     public class NavBarItem : Component
     {
@@ -29,18 +29,13 @@ namespace DevExpress.XtraNavBar
 
     public class NavBarCollection<T> : Collection<T>
     {
-        internal Action Changed;
         public void AddRange(T[] items) { foreach (var i in items) Add(i); }
-        protected override void InsertItem(int index, T item) { base.InsertItem(index, item); Changed?.Invoke(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
-        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
     }
 
     public class NavBarGroup : Component
     {
         bool expanded;
         internal NavBarControl Owner;
-        public NavBarGroup() { ItemLinks.Changed = () => Owner?.Relayout(); }
         public string Caption { get; set; }
         public string Name { get; set; }
         public bool Expanded { get { return expanded; } set { expanded = value; Owner?.Relayout(); } }
@@ -64,7 +59,6 @@ namespace DevExpress.XtraNavBar
         public NavBarControl()
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
-            Groups.Changed = () => { foreach (var g in Groups) g.Owner = this; Relayout(); };
             AutoScroll = true;
         }
         public NavBarCollection<NavBarGroup> Groups { get; } = new NavBarCollection<NavBarGroup>();
@@ -72,10 +66,9 @@ namespace DevExpress.XtraNavBar
         public NavBarGroup ActiveGroup { get; set; }
         public NavBarDragDrop DragDropFlags { get; set; }
         public NavPaneOptions OptionsNavPane { get; } = new NavPaneOptions();
-        public NavBarItemLink HotTrackedLink => hot;
         public event NavBarLinkEventHandler HotTrackedLinkChanged;
         public void BeginInit() { }
-        public void EndInit() { Relayout(); }
+        public void EndInit() { foreach (var g in Groups) g.Owner = this; Relayout(); }
 
         // Layout entries: (group, null) for a header, (group, link) for a link row.
         List<Tuple<NavBarGroup, NavBarItemLink, Rectangle>> Rows()
@@ -137,7 +130,7 @@ namespace DevExpress.XtraNavBar
         protected override void OnMouseUp(MouseEventArgs e)
         {
             var t = HitRow(e.Location);
-            if (e.Button == MouseButtons.Left && t != null && t.Item2 == null) { t.Item1.Expanded = !t.Item1.Expanded; ActiveGroup = t.Item1; }
+            if (e.Button == MouseButtons.Left && t != null && t.Item2 == null) t.Item1.Expanded = !t.Item1.Expanded;
             base.OnMouseUp(e);
         }
     }

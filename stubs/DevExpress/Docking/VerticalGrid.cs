@@ -22,9 +22,8 @@ namespace DevExpress.XtraVerticalGrid.Events
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(BaseRow row, BaseRow oldRow) { Row = row; OldRow = oldRow; }
+        public FocusedRowChangedEventArgs(BaseRow row) { Row = row; }
         public BaseRow Row { get; }
-        public BaseRow OldRow { get; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 }
@@ -53,7 +52,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
         internal Label Header;
         internal Control Editor;
         internal RepositoryItem Item;
-        public BaseRow() { Properties = new RowProperties(this); }
+        internal BaseRow() { Properties = new RowProperties(this); }
         public RowProperties Properties { get; }
         public VGridRows ChildRows { get; } = new VGridRows();
         public bool Expanded { get; set; } = true;
@@ -62,7 +61,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
 
 namespace DevExpress.XtraVerticalGrid
 {
-    public enum TreeButtonStyle { Default, PlusMinus, ExplorerBar, TreeView }
+    public enum TreeButtonStyle { Default, ExplorerBar }
 
     public class VGridRows : Collection<BaseRow>
     {
@@ -89,7 +88,7 @@ namespace DevExpress.XtraVerticalGrid
         public TreeButtonStyle TreeButtonStyle { get; set; }
         public BaseRow FocusedRow => focused;
         public object SelectedObject { get { return objects.FirstOrDefault(); } set { SelectedObjects = value == null ? new object[0] : new[] { value }; } }
-        public object[] SelectedObjects { get { return objects; } set { objects = value ?? new object[0]; RetrieveFields(); } }
+        public object[] SelectedObjects { get { return objects; } set { objects = value ?? new object[0]; } }
         public event CellValueChangedEventHandler CellValueChanging, CellValueChanged;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public void BeginInit() { }
@@ -98,7 +97,6 @@ namespace DevExpress.XtraVerticalGrid
         // Rebuilds the rows: one category row per property category, holding the browsable properties all selected objects share.
         public void RetrieveFields()
         {
-            var oldFocus = focused?.Properties.FieldName;
             focused = null;
             var list = new List<BaseRow>();
             if (objects.Length > 0)
@@ -181,9 +179,8 @@ namespace DevExpress.XtraVerticalGrid
         void SetFocused(BaseRow row)
         {
             if (focused == row) return;
-            var old = focused;
             focused = row;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(row, old));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(row));
         }
 
         void EditorChanged(RepositoryItem item, Control ed)

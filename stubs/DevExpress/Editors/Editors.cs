@@ -9,23 +9,20 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
+    public enum SplitFixedPanel { Panel1, Panel2 }
 
     // Single-line editor: EditValue mirrors Text; EditValueChanging (cancelable) and EditValueChanged are raised.
     public class TextEdit : TextBox
     {
-        public TextEdit() : this(new RepositoryItemTextEdit()) { }
-        protected TextEdit(RepositoryItemTextEdit properties)
+        public TextEdit()
         {
-            props = properties;
-            props.Changed += (s, e) => ApplyProperties();
+            props.Changed += (s, e) => MaxLength = props.MaxLength > 0 ? props.MaxLength : 32767;
             props.Appearance.Changed += (s, e) => props.Appearance.ApplyTo(this);
         }
-        readonly RepositoryItemTextEdit props;
+        readonly RepositoryItemTextEdit props = new RepositoryItemTextEdit();
         public RepositoryItemTextEdit Properties => props;
         public event ChangingEventHandler EditValueChanging;
         public event EventHandler EditValueChanged;
-        protected virtual void ApplyProperties() { MaxLength = props.MaxLength > 0 ? props.MaxLength : 32767; ReadOnly = props.ReadOnly; }
         public object EditValue
         {
             get { return Text; }
@@ -43,8 +40,7 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() : base(new RepositoryItemMemoEdit()) { Multiline = true; AcceptsReturn = true; ScrollBars = ScrollBars.Vertical; }
-        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+        public MemoEdit() { Multiline = true; AcceptsReturn = true; ScrollBars = ScrollBars.Vertical; }
     }
 
     // Drop-down editor over Properties.Items; DisableTextEditor/HideTextEditor block typing but any EditValue is shown.
@@ -61,7 +57,7 @@ namespace DevExpress.XtraEditors
         public RepositoryItemComboBox Properties => props;
         public event ChangingEventHandler EditValueChanging;
         public event EventHandler EditValueChanged;
-        bool TypingBlocked => props.TextEditStyle != TextEditStyles.Standard || props.ReadOnly;
+        bool TypingBlocked => props.TextEditStyle != TextEditStyles.Standard;
         void SyncItems()
         {
             if (props.MaxLength > 0) MaxLength = props.MaxLength;
@@ -111,7 +107,7 @@ namespace DevExpress.XtraEditors
             base.OnKeyDown(e);
             if (TypingBlocked && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)) e.Handled = e.SuppressKeyPress = true;
         }
-        protected override void OnClick(EventArgs e) { base.OnClick(e); if (TypingBlocked && !props.ReadOnly && Enabled) DroppedDown = true; }
+        protected override void OnClick(EventArgs e) { base.OnClick(e); if (TypingBlocked && Enabled) DroppedDown = true; }
     }
 
     public class LabelControl : Label

@@ -9,8 +9,8 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum AutoCompleteType { Default, None, Strong, Optimistic }
-    public enum MaskType { None, Numeric, RegEx, Regular, Simple, DateTime }
+    public enum AutoCompleteType { Default }
+    public enum MaskType { None, Numeric, RegEx }
 
     // Mask settings are held only; editors do not enforce them.
     public class MaskProperties
@@ -29,8 +29,8 @@ namespace DevExpress.XtraEditors.Mask
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, Style3D }
-    public enum ButtonPredefines { Glyph, Combo, Ellipsis, DropDown, Close, OK, Delete, Plus, Minus }
+    public enum BorderStyles { Default, NoBorder, Simple }
+    public enum ButtonPredefines { Combo }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
     public class ChangingEventArgs : CancelEventArgs
@@ -44,8 +44,7 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButton
     {
         public EditorButton() { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class EditorButtonCollection : Collection<EditorButton>
@@ -68,7 +67,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public enum ScrollThumbStyle { Default, ArrowDownRight }
+    public enum ScrollThumbStyle { ArrowDownRight }
 
     // Editor settings shared by editors, tree list columns, bar edit items and grid rows.
     // CreateEditor() gives a plain WinForms control editing a value; GetEditorValue/SetEditorValue read/write it;
@@ -79,7 +78,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; } = true;
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
-        public bool ReadOnly { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public event EventHandler EditValueChanged;
         internal event EventHandler Changed;
@@ -90,7 +88,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public virtual Control CreateEditor()
         {
-            var tb = new TextBox { ReadOnly = ReadOnly, BorderStyle = BorderStyle.FixedSingle };
+            var tb = new TextBox { BorderStyle = BorderStyle.FixedSingle };
             tb.TextChanged += (s, e) => RaiseEditValueChanged(s);
             return tb;
         }
@@ -115,8 +113,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
-
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         TextEditStyles style;
@@ -139,7 +135,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox Properties => this;
         public override Control CreateEditor()
         {
-            var cb = new ComboBox { DropDownStyle = TextEditStyle == TextEditStyles.Standard && !ReadOnly ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList };
+            var cb = new ComboBox { DropDownStyle = TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList };
             foreach (object o in Items) cb.Items.Add(o);
             cb.SelectedIndexChanged += (s, e) => RaiseEditValueChanged(s);
             if (cb.DropDownStyle == ComboBoxStyle.DropDown) cb.TextUpdate += (s, e) => RaiseEditValueChanged(s);
@@ -166,9 +162,10 @@ namespace DevExpress.XtraEditors.Repository
         public string Caption { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public event EventHandler CheckedChanged;
+        internal void OnCheckedChanged(object editor) { CheckedChanged?.Invoke(editor, EventArgs.Empty); }
         public override Control CreateEditor()
         {
-            var cb = new CheckBox { Text = Caption, AutoSize = true, Enabled = !ReadOnly };
+            var cb = new CheckBox { Text = Caption, AutoSize = true };
             cb.CheckedChanged += (s, e) => { CheckedChanged?.Invoke(s, e); RaiseEditValueChanged(s); };
             return cb;
         }

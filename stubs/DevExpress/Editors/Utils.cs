@@ -11,6 +11,8 @@ using System.Windows.Forms;
 // Namespaces the code imports without using a type from them (a type makes them exist in the assembly).
 namespace DevExpress.Data { class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.ViewInfo { class NamespaceMarker { } }
+namespace DevExpress.XtraBars.Ribbon.Gallery { class NamespaceMarker { } }
+namespace DevExpress.XtraTreeList.ViewInfo { class NamespaceMarker { } }
 
 namespace DevExpress.LookAndFeel
 {
@@ -35,9 +37,9 @@ namespace DevExpress.UserSkins
 namespace DevExpress.Utils
 {
     public enum DefaultBoolean { Default, True, False }
-    public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum Locations { Default, Top, Bottom, Left, Right }
+    public enum FormatType { None, Custom }
+    public enum HorzAlignment { Near, Center }
+    public enum Locations { Top }
 
     public class AppearanceOptions
     {
@@ -83,12 +85,6 @@ namespace DevExpress.Utils
     public class ImageCollectionStreamer
     {
         readonly List<byte[]> data = new List<byte[]>();
-        public ImageCollectionStreamer() { }
-        public ImageCollectionStreamer(IEnumerable<Image> images)
-        {
-            foreach (Image img in images)
-                using (var ms = new MemoryStream()) { img.Save(ms, System.Drawing.Imaging.ImageFormat.Png); data.Add(ms.ToArray()); }
-        }
         public Image[] GetImages()
         {
             var list = new List<Image>();
@@ -101,7 +97,6 @@ namespace DevExpress.Utils
     public class ImageCollection : Component, ISupportInitialize
     {
         readonly ImageList list = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
-        public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public ImageList.ImageCollection Images => list.Images;
         public Size ImageSize { get { return list.ImageSize; } set { list.ImageSize = value; } }

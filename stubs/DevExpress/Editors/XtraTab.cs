@@ -7,7 +7,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader }
+    public enum ClosePageButtonShowMode { InAllTabPageHeaders }
 
     public class XtraTabControl : TabControl, ISupportInitialize
     {

@@ -12,33 +12,13 @@ namespace DevExpress.XtraGauges.Core.Base
 namespace DevExpress.XtraGauges.Core.Drawing
 {
     public class BaseColorShader { }
-    public class OpacityShader : BaseColorShader
-    {
-        public OpacityShader(string text) { Text = text; }
-        public string Text { get; private set; }
-    }
-    /// <summary>Solid colour from style text: "#RRGGBB", "#AARRGGBB", "r,g,b[,a]" or a colour name, optionally after a "Prefix:".</summary>
+    public class OpacityShader : BaseColorShader { public OpacityShader(string text) { } }
+    /// <summary>Solid colour from style text "#RRGGBB" (the form the style files use); other text gives no colour.</summary>
     public class SolidBrushObject
     {
         public SolidBrushObject(string text)
         {
-            string s = (text ?? "").Substring((text ?? "").LastIndexOf(':') + 1).Trim();
-            try
-            {
-                if (s.StartsWith("#"))
-                {
-                    int v = Convert.ToInt32(s.Substring(1), 16);
-                    Color = s.Length == 7 ? Color.FromArgb(255, Color.FromArgb(v)) : Color.FromArgb(v);
-                }
-                else if (s.Contains(","))
-                {
-                    int[] p = Array.ConvertAll(s.Split(','), x => int.Parse(x.Trim()));
-                    Color = p.Length == 4 ? Color.FromArgb(p[3], p[0], p[1], p[2]) : Color.FromArgb(p[0], p[1], p[2]);
-                }
-                else Color = Color.FromName(s);
-            }
-            catch { }
-            if (Color.A == 0 && !Color.IsKnownColor) Color = Color.Empty;
+            if (text != null && text.StartsWith("#")) Color = Color.FromArgb(255, Color.FromArgb(Convert.ToInt32(text.Substring(1), 16)));
         }
         public Color Color { get; private set; }
     }

@@ -58,8 +58,6 @@ namespace DevExpress.XtraGauges.Win.Base
         internal ElementList(GaugeElement owner, Control host) { _owner = owner; _host = host; }
         void Changed() { if (_owner != null) _owner.Repaint(); else if (_host.IsHandleCreated) _host.Invalidate(); }
         protected override void InsertItem(int index, T item) { item.Parent = _owner; item.Host = _host; base.InsertItem(index, item); Changed(); }
-        protected override void SetItem(int index, T item) { item.Parent = _owner; item.Host = _host; base.SetItem(index, item); Changed(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed(); }
         protected override void ClearItems() { base.ClearItems(); Changed(); }
     }
 

@@ -14,32 +14,29 @@ namespace DevExpress.XtraTreeList.Nodes
     {
         internal object[] values = new object[0];
         internal TreeListNode parent;
-        internal TreeList tree;
+        internal readonly TreeList tree;
         int imageIndex = -1, selectImageIndex = -1;
         bool expanded;
 
         internal TreeListNode(TreeList tree, TreeListNode parent, int id)
         {
             this.tree = tree; this.parent = parent; Id = id;
-            Nodes = new TreeListNodes(tree, this);
+            Nodes = new TreeListNodes(tree);
         }
 
         public int Id { get; private set; }
         public TreeListNodes Nodes { get; private set; }
         public TreeListNode ParentNode { get { return parent; } }
-        public TreeList TreeList { get { return tree; } }
-        public object Tag { get; set; }
         public bool HasChildren { get { return Nodes.Count > 0; } }
         public int Level { get { return parent == null ? 0 : parent.Level + 1; } }
         public int ImageIndex { get { return imageIndex; } set { imageIndex = value; Refresh(); } }
         public int SelectImageIndex { get { return selectImageIndex; } set { selectImageIndex = value; Refresh(); } }
         public int StateImageIndex { get; set; } = -1;
-        public bool Expanded { get { return expanded; } set { expanded = value; if (tree != null) tree.LayoutChanged(); } }
-        public bool Focused { get { return tree != null && tree.FocusedNode == this; } set { if (value && tree != null) tree.FocusedNode = this; } }
+        public bool Expanded { get { return expanded; } set { expanded = value; tree.LayoutChanged(); } }
         public bool Selected
         {
-            get { return tree != null && tree.Selection.Contains(this); }
-            set { if (tree != null) tree.SetSelected(this, value); }
+            get { return tree.Selection.Contains(this); }
+            set { tree.SetSelected(this, value); }
         }
 
         public object GetValue(int columnIndex) { return columnIndex >= 0 && columnIndex < values.Length ? values[columnIndex] : null; }
@@ -53,21 +50,18 @@ namespace DevExpress.XtraTreeList.Nodes
             Refresh();
         }
 
-        public string GetDisplayText(TreeListColumn column) { return column == null ? "" : GetDisplayText(column.AbsoluteIndex); }
         public string GetDisplayText(int columnIndex)
         {
             object v = GetValue(columnIndex);
-            TreeListColumn col = tree != null && columnIndex < tree.Columns.Count ? tree.Columns[columnIndex] : null;
+            TreeListColumn col = columnIndex < tree.Columns.Count ? tree.Columns[columnIndex] : null;
             return col == null ? Convert.ToString(v) : col.FormatValue(v);
         }
 
-        public void ExpandAll() { SetExpanded(true); }
-        public void CollapseAll() { SetExpanded(false); }
-        void SetExpanded(bool value)
+        public void ExpandAll()
         {
-            expanded = value;
-            foreach (TreeListNode n in Nodes) n.SetExpanded(value);
-            if (tree != null) tree.LayoutChanged();
+            expanded = true;
+            foreach (TreeListNode n in Nodes) n.ExpandAll();
+            tree.LayoutChanged();
         }
 
         internal bool IsDescendantOf(TreeListNode node)
@@ -76,7 +70,7 @@ namespace DevExpress.XtraTreeList.Nodes
             return false;
         }
 
-        void Refresh() { if (tree != null) tree.Invalidate(); }
+        void Refresh() { tree.Invalidate(); }
     }
 
     // Child nodes of a node (or the root nodes of a TreeList).
@@ -84,17 +78,12 @@ namespace DevExpress.XtraTreeList.Nodes
     {
         internal readonly List<TreeListNode> list = new List<TreeListNode>();
         readonly TreeList tree;
-        readonly TreeListNode owner;
 
-        internal TreeListNodes(TreeList tree, TreeListNode owner) { this.tree = tree; this.owner = owner; }
+        internal TreeListNodes(TreeList tree) { this.tree = tree; }
 
         public TreeListNode this[int index] { get { return list[index]; } }
         public int Count { get { return list.Count; } }
-        public TreeListNode ParentNode { get { return owner; } }
-        public TreeList TreeList { get { return tree; } }
-        public int IndexOf(TreeListNode node) { return list.IndexOf(node); }
-        public void Remove(TreeListNode node) { if (tree != null) tree.DeleteNode(node); }
-        public void Clear() { if (tree != null) tree.RemoveNodes(new List<TreeListNode>(list)); else list.Clear(); }
+        public void Clear() { tree.RemoveNodes(new List<TreeListNode>(list)); }
         public IEnumerator<TreeListNode> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
@@ -136,7 +125,6 @@ namespace DevExpress.XtraTreeList.Columns
         public FormatInfo Format { get; } = new FormatInfo();
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
         public int AbsoluteIndex { get { return tree == null ? -1 : tree.Columns.IndexOf(this); } }
-        public TreeList TreeList { get { return tree; } }
         public string GetCaption() { return caption.Length > 0 ? caption : FieldName; }
 
         // Text shown for a value: the editor's display format, else the column's format.
