@@ -1,9 +1,8 @@
 using System;
 using System.Diagnostics;
-using System.Net.Sockets;
 using System.Runtime.InteropServices;
-using System.Text;
 using System.Threading;
+using CANScopeNetLib;
 using DataSourcePanel;
 
 namespace CANCustomAnalyse.DataAnsy
@@ -17,14 +16,14 @@ namespace CANCustomAnalyse.DataAnsy
     }
 
     /// <summary>
-    /// TCP client of the CAN network server: handshake = 1 byte N + N bytes UTF-8 password, answered by 1 byte;
-    /// then 14-byte messages (channel + 13-byte CAN frame), each decoded by the protocol into the data buffer.
+    /// Client of the CAN network server through the server's client library: each received CAN frame is
+    /// decoded by the protocol into the data buffer.
     /// </summary>
     public class NetClient
     {
         private GaugeDataBuff _dataBuff;
         private DbcAnalyser _analyser;
-        private TcpClient _client;
+        private INetInterface _net;
         private volatile bool _running;
         private Stopwatch _clock = Stopwatch.StartNew();
 
@@ -33,6 +32,9 @@ namespace CANCustomAnalyse.DataAnsy
             _dataBuff = dataBuff;
         }
 
+        /// <summary>
+        /// The library's connect codes 0-4 are the ConnectResault values.
+        /// </summary>
         public ConnectResault Connect(string ip, ushort port, string password)
         {
             if (IsClientRunning())
@@ -40,54 +42,39 @@ namespace CANCustomAnalyse.DataAnsy
                 return ConnectResault.CR_Connected;
             }
             Shutdown();
-            TcpClient client = new TcpClient();
-            try
+            INetInterface net = new INetInterfaceClass();
+            uint code;
+            net.Connect(ip, port, password);
+            net.GetLastError(out code);
+            if (code != 0)
             {
-                client.Connect(ip, port);
-                NetworkStream stream = client.GetStream();
-                byte[] pwd = Encoding.UTF8.GetBytes(password);
-                byte[] hello = new byte[pwd.Length + 1];
-                hello[0] = (byte)pwd.Length;
-                pwd.CopyTo(hello, 1);
-                stream.Write(hello, 0, hello.Length);
-                int answer = stream.ReadByte();
-                if (answer != 0)
-                {
-                    client.Close();
-                    return answer < 0 ? ConnectResault.CR_Failed : (ConnectResault)answer;
-                }
+                return (ConnectResault)code;
             }
-            catch (Exception)
-            {
-                client.Close();
-                return ConnectResault.CR_Failed;
-            }
-            _client = client;
+            _net = net;
             _running = true;
-            new Thread(Receive) { IsBackground = true }.Start(client);
+            new Thread(Receive) { IsBackground = true }.Start(net);
             return ConnectResault.CR_Success;
         }
 
+        /// <summary>
+        /// Receives until the connection is stopped (code 5) or broken (code 7); 6 is a timeout.
+        /// </summary>
         private void Receive(object state)
         {
-            TcpClient client = (TcpClient)state;
-            byte[] msg = new byte[14], frame = new byte[13];
+            INetInterface net = (INetInterface)state;
+            byte channel;
+            object buffer;
+            uint code = 0;
             try
             {
-                NetworkStream stream = client.GetStream();
-                while (true)
+                while (code == 0 || code == 6)
                 {
-                    for (int n = 0; n < 14; )
-                    {
-                        int r = stream.Read(msg, n, 14 - n);
-                        if (r <= 0) return;
-                        n += r;
-                    }
-                    Array.Copy(msg, 1, frame, 0, 13);
+                    net.RecvData(out channel, out buffer, 500);
+                    net.GetLastError(out code);
                     DbcAnalyser analyser = _analyser;
-                    if (analyser != null)
+                    if (code == 0 && analyser != null)
                     {
-                        foreach (Common.DbcVariant dbc in analyser.Decode(frame, _clock.Elapsed.TotalSeconds))
+                        foreach (Common.DbcVariant dbc in analyser.Decode((byte[])buffer, _clock.Elapsed.TotalSeconds))
                         {
                             _dataBuff.SetData(dbc);
                         }
@@ -99,7 +86,7 @@ namespace CANCustomAnalyse.DataAnsy
             }
             finally
             {
-                if (_client == client) _running = false;
+                if (_net == net) _running = false;
             }
         }
 
@@ -110,12 +97,12 @@ namespace CANCustomAnalyse.DataAnsy
 
         public void Shutdown()
         {
-            TcpClient client = _client;
-            _client = null;
+            INetInterface net = _net;
+            _net = null;
             _running = false;
-            if (client != null)
+            if (net != null)
             {
-                client.Close();
+                net.Stop();
             }
         }
 
