@@ -101,11 +101,12 @@ namespace DevExpress.XtraNavBar
             HotTrackedLinkChanged?.Invoke(this, new NavBarLinkEventArgs(link));
         }
 
+        Font boldFont; // made once: no font is made on every paint
         protected override void OnPaint(PaintEventArgs e)
         {
             var g = e.Graphics;
             g.Clear(BackColor);
-            using (var bold = new Font(Font, FontStyle.Bold))
+            var bold = boldFont ?? (boldFont = new Font(Font, FontStyle.Bold));
                 foreach (var t in Rows())
                 {
                     var r = t.Item3;

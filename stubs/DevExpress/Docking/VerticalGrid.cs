@@ -122,6 +122,7 @@ namespace DevExpress.XtraVerticalGrid
 
         IEnumerable<BaseRow> Leaves(IEnumerable<BaseRow> rows) { return rows.SelectMany(r => r.ChildRows.Count > 0 ? Leaves(r.ChildRows) : r.Descriptor != null ? new[] { r } : new BaseRow[0]); }
 
+        Font boldFont; // made once and shared by the category headers, which are remade on every rebuild
         void Rebuild()
         {
             if (busy > 0 && IsHandleCreated) { BeginInvoke((Action)Rebuild); return; }
@@ -131,7 +132,7 @@ namespace DevExpress.XtraVerticalGrid
             foreach (var cat in Rows)
             {
                 var crow = cat;
-                cat.Header = new Label { Text = (crow.Expanded ? "\u2212 " : "+ ") + crow.Properties.Caption, Font = new Font(Font, FontStyle.Bold), BackColor = SystemColors.Control, TextAlign = ContentAlignment.MiddleLeft };
+                cat.Header = new Label { Text = (crow.Expanded ? "\u2212 " : "+ ") + crow.Properties.Caption, Font = boldFont ?? (boldFont = new Font(Font, FontStyle.Bold)), BackColor = SystemColors.Control, TextAlign = ContentAlignment.MiddleLeft };
                 cat.Header.Click += (s, e) => { crow.Expanded = !crow.Expanded; crow.Header.Text = (crow.Expanded ? "\u2212 " : "+ ") + crow.Properties.Caption; DoLayout(); };
                 Controls.Add(cat.Header);
                 foreach (var r in cat.ChildRows)
@@ -271,6 +272,7 @@ namespace DevExpress.XtraVerticalGrid
     public class PropertyDescriptionControl : Control
     {
         PropertyGridControl grid;
+        Font boldFont;
         public PropertyDescriptionControl() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true); }
         public PropertyGridControl PropertyGrid
         {
@@ -282,8 +284,7 @@ namespace DevExpress.XtraVerticalGrid
             var row = grid?.FocusedRow;
             e.Graphics.Clear(SystemColors.Control);
             if (row == null) return;
-            using (var bold = new Font(Font, FontStyle.Bold))
-                TextRenderer.DrawText(e.Graphics, row.Properties.Caption, bold, new Point(4, 4), SystemColors.ControlText);
+            TextRenderer.DrawText(e.Graphics, row.Properties.Caption, boldFont ?? (boldFont = new Font(Font, FontStyle.Bold)), new Point(4, 4), SystemColors.ControlText);
             TextRenderer.DrawText(e.Graphics, row.Properties.Description, Font, new Rectangle(4, 22, Width - 8, Height - 24), SystemColors.ControlText, TextFormatFlags.WordBreak);
         }
     }

@@ -34,7 +34,7 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
                 line.Width = 1;
                 foreach (var t in Ticks()) g.DrawLine(line, At(c, R, Angle(t.Key)), At(c, R * (t.Value ? 0.86f : 0.93f), Angle(t.Key)));
             }
-            using (Font f = LabelFont(font, R * 0.11f))
+            Font f = LabelFont(font, R * 0.11f);
             using (Brush tb = new SolidBrush(TextColor))
             using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
                 for (int i = 0; i < Majors; i++)

@@ -45,17 +45,22 @@ namespace DevExpress.XtraGauges.Win.Gauges.Digital
             int cells = text.Count(c => c != '.' && c != ',' && c != ':');
             if (cells < DigitCount) text = new string(' ', DigitCount - cells) + text;
             if (text.Length == 0 || r.Width < 4 || r.Height < 4) return;
-            using (Font probe = new Font(FontFamily.GenericMonospace, 100, FontStyle.Bold))
+            SizeF s = g.MeasureString(text, Probe);
+            float size = Math.Max(4, 100 * Math.Min((r.Width - 8) / s.Width, (r.Height - 8) / s.Height));
+            if (digitFont == null || digitFont.Size != size)
             {
-                SizeF s = g.MeasureString(text, probe);
-                float size = Math.Max(4, 100 * Math.Min((r.Width - 8) / s.Width, (r.Height - 8) / s.Height));
-                using (Font f = new Font(FontFamily.GenericMonospace, size, FontStyle.Bold))
-                using (Brush onB = new SolidBrush(ScaleBase.Pick(AppearanceOn.ContentBrush, Color.Black)))
-                {
-                    SizeF t = g.MeasureString(text, f);
-                    g.DrawString(text, f, onB, r.Right - 4 - t.Width, r.Y + (r.Height - t.Height) / 2);
-                }
+                digitFont?.Dispose();
+                digitFont = new Font(Probe.FontFamily, size, FontStyle.Bold);
+            }
+            using (Brush onB = new SolidBrush(ScaleBase.Pick(AppearanceOn.ContentBrush, Color.Black)))
+            {
+                SizeF t = g.MeasureString(text, digitFont);
+                g.DrawString(text, digitFont, onB, r.Right - 4 - t.Width, r.Y + (r.Height - t.Height) / 2);
             }
         }
+
+        // Fonts are kept, not made on every paint: the probe measures the text at size 100.
+        static readonly Font Probe = new Font(FontFamily.GenericMonospace, 100, FontStyle.Bold);
+        Font digitFont;
     }
 }

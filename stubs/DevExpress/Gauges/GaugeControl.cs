@@ -121,7 +121,19 @@ namespace DevExpress.XtraGauges.Win.Base
             try { return string.IsNullOrEmpty(fmt) ? v.ToString("0.##") : fmt.Contains("{0") ? string.Format(fmt, v) : v.ToString(fmt); }
             catch (System.FormatException) { return v.ToString("0.##"); }
         }
-        internal Font LabelFont(Font fallback, float size) { return AppearanceTickmarkText.Font != null ? (Font)AppearanceTickmarkText.Font.Clone() : new Font(fallback.FontFamily, System.Math.Max(6f, size)); }
+        Font labelFont;
+        // The scale keeps its label font and makes a new one only when the source font or the size changes.
+        internal Font LabelFont(Font fallback, float size)
+        {
+            Font src = AppearanceTickmarkText.Font ?? fallback;
+            float sz = AppearanceTickmarkText.Font != null ? src.Size : System.Math.Max(6f, size);
+            if (labelFont == null || labelFont.Name != src.Name || labelFont.Size != sz || labelFont.Style != src.Style)
+            {
+                labelFont?.Dispose();
+                labelFont = new Font(src.Name, sz, src.Style);
+            }
+            return labelFont;
+        }
         internal Color TextColor { get { return Pick(AppearanceTickmarkText.TextBrush, Color.Black); } }
         internal Pen LinePen { get { return new Pen(Pick(AppearanceScale.Brush, Color.DimGray), AppearanceScale.Width > 0 ? AppearanceScale.Width : 2); } }
         internal static Color Pick(SolidBrushObject b, Color fallback) { return b == null || b.Color.IsEmpty ? fallback : b.Color; }

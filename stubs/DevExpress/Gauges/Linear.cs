@@ -20,7 +20,7 @@ namespace DevExpress.XtraGauges.Win.Gauges.Linear
             bool set = dx != 0 || dy != 0, vert = set ? Math.Abs(dy) > Math.Abs(dx) : r.Height > r.Width;
             bool rev = set && (vert ? dy > 0 : dx < 0);
             float len = vert ? r.Height : r.Width, thick = vert ? r.Width : r.Height;
-            using (Font f = LabelFont(font, Math.Min(thick * 0.14f, len * 0.06f)))
+            Font f = LabelFont(font, Math.Min(thick * 0.14f, len * 0.06f));
             {
                 SizeF ls = g.MeasureString(Label(1), f);
                 float m = (vert ? ls.Height : ls.Width) / 2 + 6, a = vert ? r.Bottom - m : r.X + m, b = vert ? r.Y + m : r.Right - m;
