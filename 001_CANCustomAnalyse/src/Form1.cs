@@ -623,8 +623,8 @@ namespace CANCustomAnalyse
                 if (docFullPath != null && docFullPath.Length > 0)
                 {
                     string specSymbol = Path.DirectorySeparatorChar.ToString();
-                    // Keeps the text after the last backslash, e.g. "D:\cfg\a.cfgx" gives
-                    // "a.cfgx". A null or empty path, or one with no backslash, keeps the default
+                    // Keeps the text after the last path separator, e.g. "/home/u/cfg/a.cfgx" gives
+                    // "a.cfgx". A null or empty path, or one with no separator, keeps the default
                     // name.
                     int nIndex = docFullPath.LastIndexOf(specSymbol, docFullPath.Length - 1);
                     if (nIndex != -1)
@@ -790,8 +790,8 @@ namespace CANCustomAnalyse
                     break;               
 
                 case PublicEventType.GetConfigPath:
-                    // Returns the folder with its trailing backslash, e.g. "D:\cfg\a.cfgx" gives
-                    // "D:\cfg\". An unsaved document has an empty path, so LastIndexOf gives -1
+                    // Returns the folder with its trailing path separator, e.g. "/home/u/cfg/a.cfgx" gives
+                    // "/home/u/cfg/". An unsaved document has an empty path, so LastIndexOf gives -1
                     // and the result is "".
                     int index = _cfgFilePath.LastIndexOf(Path.DirectorySeparatorChar);
                     wParam = _cfgFilePath.Substring(0, index + 1);

@@ -23,7 +23,7 @@ namespace WorkSpaceMoudel
     }
 
     /// <summary>
-    /// Stands in for the native chart window DataForm drives (no chart is in the repo): holds the
+    /// 006's curve chart, the chart window DataForm creates in itself and drives: holds the
     /// signals and their samples, the watch/analyse mode, the zoom state, tips, line type and
     /// markers, and draws one line per signal over time in a plain control placed in the window
     /// it is given. Watch mode follows the newest sample; analyse mode keeps the view still.
@@ -321,7 +321,7 @@ namespace WorkSpaceMoudel
             GetDataX(out dataLo, out dataHi);
             _xSpan = (hi - lo) * rate;
             _xStart = (lo + hi) / 2 - _xSpan / 2;
-            _xFull = rate > 1 && _xSpan >= dataHi - dataLo;
+            _xFull = rate > 1 && _xSpan >= (dataHi - dataLo) * (1 - 1e-9);    // the span comes back with rounding
         }
 
         private void ZoomY(double rate)
@@ -332,7 +332,7 @@ namespace WorkSpaceMoudel
             double span = (hi - lo) * rate;
             _yMin = (lo + hi) / 2 - span / 2;
             _yMax = _yMin + span;
-            _yFull = rate > 1 && span >= dataHi - dataLo;
+            _yFull = rate > 1 && span >= (dataHi - dataLo) * (1 - 1e-9);
         }
 
         private void GetDataX(out double lo, out double hi)

@@ -951,6 +951,8 @@ namespace WorkSpaceMoudel
             //重置滚动条状态
             this.OnSizeChanged(null);
             _ctrlPanelObj.EventPublisher.Publish(_ctrlPanelObj, PublicEventType.modify_data, paramObj);
+            _ctrlPanelObj.EventPublisher.Publish(_ctrlPanelObj, PublicEventType.ctrlpanel_selectgaugechanged);
+            SelectGaugeCtrl(null, true);    // the selection is kept; the property view shows what is left of it
             return deleted;
         }
 

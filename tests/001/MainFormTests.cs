@@ -53,6 +53,10 @@ namespace Tests
             Assert.Equal(new[] { GaugeType.GT_FULLGAUGE, GaugeType.GT_THREEOFFOURGAUGE, GaugeType.GT_HARFGAUGE, GaugeType.GT_LEFT_ONEOFFOURGAUGE,
                 GaugeType.GT_RIGHT_ONEOFFOURGAUGE, GaugeType.GT_WIDEGAUGE, GaugeType.GT_HORZLINE, GaugeType.GT_VERTLINE, GaugeType.GT_DIGITAL,
                 GaugeType.GT_STRINGLABLE, GaugeType.GT_FULLGAUGE }, types);
+            // Captions are unique, and the double-clicked gauge takes the free cell after all others.
+            var gauges = Gauges(panel).Cast<GaugeBase>().ToList();
+            Assert.Equal(11, gauges.Select(g => g.GaugeCaption).Distinct().Count());
+            Assert.Same(gauges[10], gauges.OrderBy(g => g.CtrlGauge.Top).ThenBy(g => g.CtrlGauge.Left).Last());
         }
 
         [Fact]
@@ -69,13 +73,27 @@ namespace Tests
             Assert.Equal(2, Gauges(panel).Count);
             Click("iRedo");
             Assert.Equal(3, Gauges(panel).Count);
+            var tree = F<NodeTreeForm>("formNodeTree");
+            Call(tree, "biShowAsName_ItemClick", null, null);
+            Func<string> listed = () => string.Join(",", Get<TreeView>(tree, "nodeTree").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Click("iCut");
             Assert.Equal(2, Gauges(panel).Count);
             Click("iPause");
             Assert.Equal(3, Gauges(panel).Count);
-            Call(panel, "SelectGaugeCtrl", Gauges(panel)[0], false);
+            var first = (GaugeBase)Gauges(panel)[0];
+            var at = first.CtrlGauge.Location;
+            Call(panel, "SelectGaugeCtrl", first, false);
             Click("iDelete");
             Assert.Equal(new[] { "控件1", "控件1_0" }, Gauges(panel).Cast<GaugeBase>().Select(g => g.GaugeCaption));
+            Assert.Equal("控件1  (控件面板1),控件1_0  (控件面板1)", listed());
+            // Undo puts the deleted gauge back in its cell, and the clipboard also pastes into another panel.
+            Click("iGoback");
+            Assert.Equal(at, first.CtrlGauge.Location);
+            Assert.Contains("控件0  (控件面板1)", listed());
+            Click("menuNewCtrlPanel");
+            Activate(Doc("控件面板2"));
+            Click("iPause");
+            Assert.EndsWith(",控件1_0  (控件面板2)", listed());
         }
 
         [Fact]
@@ -163,21 +181,31 @@ namespace Tests
             dbc.Init();
             "EngineSpeed".CopyTo(0, dbc.strName, 0, 11);
             dbc.factor.lfMax = 100;
+            var chart = (ITBDataPanel)data;
+            Assert.Equal(TButtonState.Disable, chart.BtnStateWatchMode());
             Bus.Publish(null, PublicEventType.MSG_ADDELEMENT, dbc, panel);
+            Assert.Equal(TButtonState.Disable, chart.BtnStateClearData());
             for (int i = 0; i < 20; i++) { dbc.lfTime = i * 0.1; dbc.lfValue = i; ((IDataChart)panel).AddData(ref dbc); }
+            Assert.Equal(TButtonState.Pressed, chart.BtnStateWatchMode());
+            Assert.Equal(TButtonState.Disable, chart.BtnStateZoom(true, false));
             Activate(Doc("控件面板1"));
             Activate(data);
             Assert.Same(F<DevExpress.XtraBars.Ribbon.RibbonPage>("LineribbonPage"), F<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl").SelectedPage);
-            var chart = (ITBDataPanel)data;
             Click("iAnalyseMode");
             Assert.Equal(TButtonState.Pressed, chart.BtnStateAnalyseMode());
+            Assert.Equal(TButtonState.NotPressed, chart.BtnStateWatchMode());
             F<BarEditItem>("cbxTipType").EditValue = "数据点标签";
             Assert.Equal(TipType.TIP_DATAPOINT, chart.GetTipType());
             Click("iZoomInX");
             Assert.Equal(TButtonState.NotPressed, chart.BtnStateZoomFullScreen(true));
+            Assert.Equal(TButtonState.NotPressed, chart.BtnStateZoom(true, false));
+            Click("iZoomOutX");
+            Assert.Equal(TButtonState.Pressed, chart.BtnStateZoomFullScreen(true));
+            Click("iZoomInX");
             Click("iAutoX");
             Assert.Equal(TButtonState.Pressed, chart.BtnStateZoomFullScreen(true));
             Click("iZoomInY");
+            Assert.Equal(TButtonState.NotPressed, chart.BtnStateZoomFullScreen(false));
             Click("iAutoY");
             Assert.Equal(TButtonState.Pressed, chart.BtnStateZoomFullScreen(false));
             Click("iWatchMode");

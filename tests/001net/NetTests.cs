@@ -3,6 +3,7 @@ using System.Collections;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -17,7 +18,7 @@ using static Tests.MainFormFixture;
 
 namespace Tests
 {
-    // Issue 10's jobs through Form1 and its panels, with the server stand-in on a free loopback port (password "pwd")
+    // The protocol dock, binding, connecting and live data through Form1 and its panels, with the server stand-in on a free loopback port (password "pwd")
     // and frames sent by the 003 client stand-in; then the decoding rules and the connect codes.
     public class NetTests : IDisposable
     {
@@ -160,7 +161,14 @@ namespace Tests
             sender.SendData(0, Frame(0x200, 0x4B, 0x23));
             Assert.True(Pump(() => Math.Abs(Convert.ToDouble(Gauge(f).GetPropertyObj().GetType().GetProperty("Value").GetValue(Gauge(f).GetPropertyObj())) - 2000) < 0.01));
             var chart = Get<object>(PanelForm(f, "Data"), "_dataChart");
-            Assert.True(Pump(() => Get<System.Collections.Generic.List<double>>(Get<IList>(chart, "_singles")[0], "values").Exists(v => Math.Abs(v - 120.2) < 1e-6)));
+            var values = Get<System.Collections.Generic.List<double>>(Get<IList>(chart, "_singles")[0], "values");
+            Assert.True(Pump(() => values.Exists(v => Math.Abs(v - 120.2) < 1e-6)));
+            // Several frames decoded between two ticks all reach the curve; the gauge reads the newest.
+            for (byte i = 1; i <= 3; i++) sender.SendData(0, Frame(0x200, i, 0));
+            var last = new DbcVariant();
+            var watch = Stopwatch.StartNew();
+            while (!(f.DataBuff.GetData("VehicleSpeed", ref last) && Math.Abs(last.lfValue - 4.8) < 1e-6) && watch.ElapsedMilliseconds < 3000) System.Threading.Thread.Sleep(10);
+            Assert.True(Pump(() => new[] { 1.6, 3.2, 4.8 }.All(x => values.Exists(v => Math.Abs(v - x) < 1e-6))));
             sender.Stop();
         }
 

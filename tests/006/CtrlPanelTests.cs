@@ -15,24 +15,6 @@ namespace Tests
 
         public void Dispose() { _ws.Dispose(); }
 
-        [Fact]
-        public void AddEachGaugeKindAtAPointAndAtAFreeSpot()
-        {
-            IChildPanel panel = _ws.CtrlPanel("P1");
-            GaugeType[] kinds = { GaugeType.FullGauge, GaugeType.TheeFourthGauge, GaugeType.HalfGauge, GaugeType.LeftUpQuarterGauge,
-                GaugeType.RightUpQuarterGauge, GaugeType.WideGauge, GaugeType.HorzLine, GaugeType.VertLine, GaugeType.DigtalCtrl, GaugeType.LabelString };
-            foreach (GaugeType kind in kinds)
-            {
-                _ws.AddGauge(panel, kind, new Point(5, 5));
-            }
-            _ws.Publish(PublicEventType.DrawCtrlCmd, GaugeType.DigtalCtrl, new Point(-10, -10));
-            List<GaugeBase> gauges = _ws.Gauges(panel);
-            Assert.Equal(kinds.Concat(new[] { GaugeType.DigtalCtrl }), gauges.Select(g => g.GaugesType));
-            Assert.Equal(11, gauges.Select(g => g.GaugeCaption).Distinct().Count());
-            // Auto layout: 840 wide, grid 200 gives 4 columns; the free spot is the 12th cell.
-            Assert.Equal(new Point(410, 410), _ws.Gauge(panel, "控件10").CtrlGauge.Location);
-        }
-
         private IChildPanel PanelWith(int count, string name = "P1")
         {
             IChildPanel panel = _ws.CtrlPanel(name);
@@ -147,38 +129,6 @@ namespace Tests
             Drag(panel, "控件1", new Point(660, 460));
             Publish(PublicEventType.SetLayoutType, panel, 0);
             Assert.Equal("0:0,0 1:2,0 2:1,0", Cells(panel));
-        }
-
-        [Fact]
-        public void CutCopyPasteDeleteWithUndoRedoAlsoIntoAnotherPanel()
-        {
-            IChildPanel panel = PanelWith(3);
-            ITBCtrlPanel tb = (ITBCtrlPanel)panel.GetForm();
-            _ws.Publish(PublicEventType.SELECT_HarmCTRLPROPERTY, "P1", "控件1");
-            Publish(PublicEventType.ControlCopyNotice, panel);
-            Assert.True(tb.CanPaste());
-            Publish(PublicEventType.ControlPasteNotice, panel);
-            Assert.Equal("控件0 控件1 控件2 控件1_0", string.Join(" ", _ws.Gauges(panel).Select(g => g.GaugeCaption)));
-            IChildPanel other = PanelWith(0, "P2");
-            Publish(PublicEventType.ControlPasteNotice, other);
-            Assert.Equal("控件1", string.Join(" ", _ws.Gauges(other).Select(g => g.GaugeCaption)));
-            _ws.Publish(PublicEventType.SELECT_HarmCTRLPROPERTY, "P1", "控件0");
-            Publish(PublicEventType.ControlCutNotice, panel);
-            Assert.Equal("控件1 控件2 控件1_0", string.Join(" ", _ws.Gauges(panel).Select(g => g.GaugeCaption)));
-            Publish(PublicEventType.ControlPasteNotice, other);
-            Assert.Equal("控件1 控件0", string.Join(" ", _ws.Gauges(other).Select(g => g.GaugeCaption)));
-            _ws.Publish(PublicEventType.SELECT_HarmCTRLPROPERTY, "P1", "控件2");
-            Publish(PublicEventType.ControlDelelteNotice, panel);
-            Assert.Equal("控件1 控件1_0", string.Join(" ", _ws.Gauges(panel).Select(g => g.GaugeCaption)));
-            Publish(PublicEventType.CtrlUndoNotice, panel);
-            Publish(PublicEventType.CtrlUndoNotice, panel);
-            Assert.Equal(new[] { "控件0", "控件1", "控件1_0", "控件2" }, _ws.Gauges(panel).Select(g => g.GaugeCaption).OrderBy(c => c));
-            Publish(PublicEventType.CtrlUndoNotice, panel);
-            Assert.Equal("0 1 2", Order(panel));
-            Publish(PublicEventType.CtrlRedoNotice, panel);
-            Publish(PublicEventType.CtrlRedoNotice, panel);
-            Assert.Equal("1_0 1 2", Order(panel));
-            Assert.True(tb.CanRedo());
         }
 
         /// <summary>

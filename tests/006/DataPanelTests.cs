@@ -81,38 +81,6 @@ namespace Tests
         }
 
         [Fact]
-        public void SamplesModesZoomAndClear()
-        {
-            IChildPanel panel = _ws.DataPanel("D1");
-            ITBDataPanel tb = (ITBDataPanel)panel.GetForm();
-            Assert.Equal(TButtonState.Disable, tb.BtnStateWatchMode());
-            _ws.Publish(PublicEventType.MSG_ADDELEMENT, WorkspaceFixture.Signal("A"), panel);
-            Assert.Equal(TButtonState.Disable, tb.BtnStateClearData());
-            for (int i = 0; i < 40; i++)
-            {
-                DbcVariant dbc = WorkspaceFixture.Signal("A", i * 0.1, 50 + 40 * Math.Sin(i * 0.3));
-                ((IDataChart)panel).AddData(ref dbc);
-            }
-            Assert.Equal(TButtonState.NotPressed, tb.BtnStateClearData());
-            Assert.Equal(TButtonState.Pressed, tb.BtnStateWatchMode());
-            Assert.Equal(TButtonState.Disable, tb.BtnStateZoom(true, false));
-            tb.OnAnalyseMode();
-            Assert.Equal(TButtonState.Pressed, tb.BtnStateAnalyseMode());
-            Assert.Equal(TButtonState.NotPressed, tb.BtnStateWatchMode());
-            tb.OnZoom(true, true);
-            tb.OnZoom(false, true);
-            Assert.Equal(TButtonState.NotPressed, tb.BtnStateZoomFullScreen(true));
-            Assert.Equal(TButtonState.NotPressed, tb.BtnStateZoom(true, false));
-            tb.OnZoom(true, false);
-            Assert.Equal(TButtonState.Pressed, tb.BtnStateZoomFullScreen(true));
-            Assert.Equal(TButtonState.NotPressed, tb.BtnStateZoomFullScreen(false));
-            tb.OnZoomFullScreen(false);
-            Assert.Equal(TButtonState.Pressed, tb.BtnStateZoomFullScreen(false));
-            tb.OnClearData();
-            Assert.Equal(TButtonState.Disable, tb.BtnStateClearData());
-        }
-
-        [Fact]
         public void ExportBitmapAndMarkers()
         {
             IChildPanel panel = _ws.DataPanel("D1");

@@ -4,17 +4,20 @@ using Common;
 namespace CANCustomAnalyse.DataAnsy
 {
     /// <summary>
-    /// The latest decoded value of each signal, by name: written by the network client's receiver, read on the UI's tick.
+    /// The latest decoded value of each signal, by name, and every sample not yet handed on: written by the
+    /// network client's receiver, read on the UI's tick.
     /// </summary>
     public class GaugeDataBuff
     {
         private Dictionary<string, DbcVariant> _dataTab = new Dictionary<string, DbcVariant>();
+        private List<DbcVariant> _newData = new List<DbcVariant>();
 
         public void SetData(DbcVariant dbc)
         {
             lock (_dataTab)
             {
                 _dataTab[ConvertTool.CharToString(dbc.strName)] = dbc;
+                _newData.Add(dbc);
             }
         }
 
@@ -34,7 +37,7 @@ namespace CANCustomAnalyse.DataAnsy
         }
 
         /// <summary>
-        /// The values received after lfTime; lfTime becomes the newest time among them.
+        /// The values received after lfTime since the last call, in order; lfTime becomes the newest time among them.
         /// </summary>
         public List<DbcVariant> GetNewData(ref double lfTime)
         {
@@ -42,7 +45,7 @@ namespace CANCustomAnalyse.DataAnsy
             double lfLast = lfTime;
             lock (_dataTab)
             {
-                foreach (DbcVariant dbc in _dataTab.Values)
+                foreach (DbcVariant dbc in _newData)
                 {
                     if (dbc.lfTime > lfLast)
                     {
@@ -50,6 +53,7 @@ namespace CANCustomAnalyse.DataAnsy
                         lfTime = System.Math.Max(lfTime, dbc.lfTime);
                     }
                 }
+                _newData.Clear();
             }
             return list;
         }
