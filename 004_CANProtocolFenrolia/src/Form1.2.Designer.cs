@@ -2369,6 +2369,7 @@ namespace CANProtocolFenrolia
             tabPageOne.Controls.Clear();
             _listForm.Parent = tabPageOne;
             _listForm.Dock = DockStyle.Fill;
+            _listForm.Hide();
             _listForm.Show();
         }
         //显示报文节点的相应tab
@@ -2393,6 +2394,7 @@ namespace CANProtocolFenrolia
             tabPageOne.Controls.Clear();
             _baseInfoFrom.Parent = tabPageOne;
             _baseInfoFrom.Dock = DockStyle.Fill;
+            _baseInfoFrom.Hide();
             _baseInfoFrom.Show();
 
             tabPageTwo.Controls.Clear();
@@ -2419,6 +2421,7 @@ namespace CANProtocolFenrolia
             tabPageOne.Controls.Clear();
             _singleForm.Parent =tabPageOne;
             _singleForm.Dock = DockStyle.Fill;
+            _singleForm.Hide();
             _singleForm.Show();
         }
         //显示数据类型根节点的相应tab
@@ -2434,6 +2437,7 @@ namespace CANProtocolFenrolia
             tabPageOne.Controls.Clear();
             _dataTypeListForm.Parent = tabPageOne;
             _dataTypeListForm.Dock = DockStyle.Fill;
+            _dataTypeListForm.Hide();
             _dataTypeListForm.Show();
         }
         //显示数据类型节点的相应tab
@@ -2455,6 +2459,7 @@ namespace CANProtocolFenrolia
             tabPageOne.Controls.Clear();
             _valueTypeForm.Parent = tabPageOne;
             _valueTypeForm.Dock = DockStyle.Fill;
+            _valueTypeForm.Hide();
             _valueTypeForm.Show();
 
             tabPageFour.Controls.Clear();

@@ -162,7 +162,10 @@ namespace CANProtocolFenrolia
 
         private void treeList_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
         {
+            // Showing a panel can focus one of its fields; the keyboard stays in the tree if it was there.
+            bool treeFocused = treeList.Focused;
             UpdtaeTable();
+            if (treeFocused) treeList.Focus();
         }
 
         private void treeList_BeforeFocusNode(object sender, BeforeFocusNodeEventArgs e)

@@ -112,6 +112,18 @@ namespace Tests
         }
 
         [Fact]
+        public void SignalPanel_ShowsTheSignalSelectedAfterAnother()
+        {
+            Form1 f = Editor();
+            BuildProtocol(f);
+            Select(Tree(f).Nodes[0].Nodes[0].Nodes[0]);
+            Select(Tree(f).Nodes[0].Nodes[0].Nodes[1]);
+            const BindingFlags priv = BindingFlags.NonPublic | BindingFlags.Instance;
+            object panel = typeof(Form1).GetField("_singleForm", priv).GetValue(f);
+            Assert.Equal("km", ((Control)panel.GetType().GetField("editUnit", priv).GetValue(panel)).Text);
+        }
+
+        [Fact]
         public void CopiedMessage_PastesIntoAnotherEditor()
         {
             Form1 a = Editor();

@@ -18,6 +18,7 @@ namespace DevExpress.XtraEditors
         {
             props.Changed += (s, e) => MaxLength = props.MaxLength > 0 ? props.MaxLength : 32767;
             props.Appearance.Changed += (s, e) => props.Appearance.ApplyTo(this);
+            props.Mask.Apply(this);
         }
         readonly RepositoryItemTextEdit props = new RepositoryItemTextEdit();
         public RepositoryItemTextEdit Properties => props;

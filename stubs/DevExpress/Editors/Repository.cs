@@ -2,6 +2,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -12,9 +13,23 @@ namespace DevExpress.XtraEditors.Mask
     public enum AutoCompleteType { Default }
     public enum MaskType { None, Numeric, RegEx }
 
-    // Mask settings are held only; editors do not enforce them.
+    // Mask settings; text editors refuse typed characters and pasted text that the mask does not allow.
     public class MaskProperties
     {
+        // Numeric "d": digits; other Numeric: a sign, digits and a decimal point; RegEx: a text matching the
+        // expression, or an empty text while typing (the start of any value the expressions in use allow).
+        internal bool Allows(string text)
+        {
+            if (MaskType == MaskType.Numeric) return Regex.IsMatch(text, EditMask == "d" ? @"^\d*$" : @"^-?\d*\.?\d*$");
+            return MaskType != MaskType.RegEx || text.Length == 0 || Regex.IsMatch(text, "^(?:" + EditMask + ")$");
+        }
+        internal void Apply(TextBox tb)
+        {
+            Func<string, bool> refused = s => !Allows(tb.Text.Remove(tb.SelectionStart, tb.SelectionLength).Insert(tb.SelectionStart, s));
+            tb.KeyPress += (o, e) => { if (!char.IsControl(e.KeyChar) && refused(e.KeyChar.ToString())) e.Handled = true; };
+            tb.KeyDown += (o, e) => { if ((e.KeyData == (Keys.Control | Keys.V) || e.KeyData == (Keys.Shift | Keys.Insert)) && refused(Clipboard.GetText())) e.Handled = e.SuppressKeyPress = true; };
+        }
+
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
         public AutoCompleteType AutoComplete { get; set; }
@@ -109,6 +124,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             var tb = (TextBox)base.CreateEditor();
             if (maxLength > 0) tb.MaxLength = maxLength;
+            Mask.Apply(tb);
             return tb;
         }
     }
