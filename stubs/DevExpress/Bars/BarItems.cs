@@ -112,15 +112,21 @@ namespace DevExpress.XtraBars
             }
         }
 
-        // Size a horizontal strip needs for its items (Mono's own preferred height ignores tall items).
-        internal static Size StripSize(ToolStrip ts)
+        // Size a horizontal strip needs for its items (Mono's own preferred height ignores tall items);
+        // with a column height, an item that fits under the previous one stacks in its column (a ribbon group's flow).
+        internal static Size StripSize(ToolStrip ts, int column = 0)
         {
             var ps = new Size(ts.Padding.Horizontal + 4, 25);
+            int y = 0, cw = 0;
             foreach (ToolStripItem i in ts.Items)
             {
                 if (!i.Available) continue;
-                var si = i.GetPreferredSize(Size.Empty);
-                ps = new Size(ps.Width + si.Width + i.Margin.Horizontal, Math.Max(ps.Height, si.Height + i.Margin.Vertical + ts.Padding.Vertical));
+                var si = i.GetPreferredSize(Size.Empty) + i.Margin.Size;
+                bool stack = y > 0 && y + si.Height <= column;
+                ps.Width += stack ? Math.Max(0, si.Width - cw) : si.Width;
+                cw = stack ? Math.Max(cw, si.Width) : si.Width;
+                y = stack ? y + si.Height : si.Height;
+                ps.Height = Math.Max(ps.Height, y + ts.Padding.Vertical);
             }
             return ps;
         }
@@ -303,6 +309,8 @@ namespace DevExpress.XtraBars
             panel.Controls.Add(t.Label);
             SetEditor(ed, value);
             var host = new ToolStripControlHost(panel);
+            // Mono's host disposes its control even from the finalizer (UI work off the UI thread); hosts are disposed with their strip.
+            GC.SuppressFinalize(host);
             panel.FontChanged += (s, e) => Apply(host, t);
             return host;
         }
@@ -314,7 +322,7 @@ namespace DevExpress.XtraBars
             t.Label.Text = Caption;
             int lw = Caption.Length > 0 ? TextRenderer.MeasureText(Caption, t.Label.Font).Width + 4 : 0;
             t.Label.Visible = lw > 0;
-            t.Editor.Width = t.Editor is CheckBox ? Math.Max(width, t.Editor.PreferredSize.Width + 4) : width;
+            t.Editor.Width = t.Editor is CheckBox ? Math.Max(width, TextRenderer.MeasureText(t.Editor.Text, t.Editor.Font).Width + 24) : width;
             int h = Math.Max(t.Editor.Height, t.Label.PreferredHeight);
             t.Label.Bounds = new Rectangle(0, 0, lw, h);
             t.Editor.Location = new Point(lw, (h - t.Editor.Height) / 2);

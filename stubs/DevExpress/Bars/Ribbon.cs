@@ -133,8 +133,10 @@ namespace DevExpress.XtraBars.Ribbon
                 var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
                 foreach (var g in page.Groups)
                 {
-                    var ts = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, CanOverflow = false, AutoSize = false, Location = new Point(3, 16) };
+                    var ts = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, CanOverflow = false, AutoSize = false, Location = new Point(3, 16), LayoutStyle = ToolStripLayoutStyle.Flow };
+                    ((FlowLayoutSettings)ts.LayoutSettings).FlowDirection = FlowDirection.TopDown;
                     BarItem.Fill(ts.Items, g.ItemLinks, ViewKind.Ribbon);
+                    ts.Paint += (s, e) => { foreach (ToolStripItem i in ts.Items) if (i is ToolStripSeparator && i.Available) e.Graphics.DrawLine(SystemPens.ControlDark, i.Bounds.X + 3, 4, i.Bounds.X + 3, ts.Height - 4); };
                     var box = new GroupBox { Text = g.Text ?? "" };
                     box.Controls.Add(ts);
                     Fit(ts, box);
@@ -154,13 +156,22 @@ namespace DevExpress.XtraBars.Ribbon
             ResumeLayout();
         }
 
-        // A group's strip is sized from its items, its box around it.
+        // A group's strip is sized from its items, its box around it. Small items stack three to a column as in a ribbon;
+        // a large item or a separator fills its column alone (its bottom margin takes the rest).
         static void Fit(ToolStrip ts, GroupBox box)
         {
-            var ps = BarItem.StripSize(ts);
+            int rows = 0;
+            foreach (ToolStripItem i in ts.Items) rows = Math.Max(rows, (i.GetPreferredSize(Size.Empty).Height + 3) * (Large(i) ? 1 : 3));
+            foreach (ToolStripItem i in ts.Items)
+            {
+                var m = new Padding(0, 1, 0, Large(i) ? rows - i.GetPreferredSize(Size.Empty).Height - 1 : 2);
+                if (i.Margin != m) i.Margin = m;
+            }
+            var ps = BarItem.StripSize(ts, rows);
             if (ts.Size != ps) ts.Size = ps;
             box.Width = Math.Max(ps.Width + 8, TextRenderer.MeasureText(box.Text, box.Font).Width + 16);
         }
+        static bool Large(ToolStripItem i) { return i is ToolStripSeparator || i.TextImageRelation == TextImageRelation.ImageAboveText; }
     }
 
     // Bottom status strip showing its item links.

@@ -202,7 +202,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         internal override void ChildActivated(Form f)
         {
             var d = f == null ? null : Find(f);
-            if (d == null || d == active) return;
+            if (d == null || d == active && GroupOf(d)?.Selected == d) return;
             active = d;
             Layout(d);
             DocumentActivated?.Invoke(this, new DocumentEventArgs(d));
