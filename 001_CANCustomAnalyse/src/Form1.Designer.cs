@@ -457,7 +457,7 @@ namespace CANCustomAnalyse {
             _menuCaptionTab["Close"] = "关闭选项卡";
             _menuCaptionTab["Float"] = "浮动窗口";                
             _menuCaptionTab["New Horizontal Tab Group"] = "新建水平选项卡组";
-            _menuCaptionTab["New Vertical Tab Group"] = "新建崔志选项卡组";
+            _menuCaptionTab["New Vertical Tab Group"] = "新建垂直选项卡组";
             _menuCaptionTab["Move to Previous Tab Group"] = "移动到上一个标签组";
             _menuCaptionTab["Move to Next Tab Group"] = "移动到下一个标签组";
 

@@ -127,6 +127,8 @@ namespace DevExpress.XtraEditors.Repository
             Mask.Apply(tb);
             return tb;
         }
+        // A Numeric-masked editor cleared as a whole holds no value (null), not an empty text.
+        public override object GetEditorValue(Control editor) { return Mask.MaskType == MaskType.Numeric && editor.Text.Length == 0 ? null : editor.Text; }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
