@@ -292,6 +292,10 @@ namespace CANCustomAnalyse
             // When no path is set yet, SaveConfigFile fills _cfgFilePath from the dialog, so the
             // title uses the new name.
             SaveConfigFile(false, _cfgFilePath);
+            if (_cfgFilePath.Length == 0)
+            {
+                return;
+            }
             SetTitleName(_cfgFilePath);
             _enentPubliser.Publish(this, PublicEventType.FileSave);
             needSaveFile = false;
@@ -681,7 +685,7 @@ namespace CANCustomAnalyse
                 }
             }
             //关闭网络连接
-            if (_netClient.IsClientRunning())
+            if (!e.Cancel && _netClient.IsClientRunning())
             {
                 _netClient.Shutdown();
             }

@@ -265,6 +265,10 @@ namespace Tests
         public void SaveWritesTheLayoutAndClearsTheMark()
         {
             Click("menuNewCtrlPanel");
+            // A cancelled save dialog leaves the layout unsaved.
+            OnDialog("选择要保存的路径", f => Press(f, "Cancel"));
+            Click("iSave");
+            Assert.EndsWith("*", Title);
             string path = NewPath();
             FileDialog("选择要保存的路径", path);
             Click("iSave");
