@@ -316,13 +316,13 @@ namespace CANCustomAnalyse
 
         /// <summary>
         /// Parses the "caption  (panel)" text built by CreateTreeAsName and CreateTreeAsType. For
-        /// "Speed  (Panel1)" the control name is "Speed", the text before the first space, and the
+        /// "Speed  (Panel1)" the control name is "Speed", the text before the first "  (", and the
         /// panel name is "Panel1", the text between the first '(' and the first ')'. If any of the
         /// three marks is missing, both ref values are left unchanged.
         /// </summary>
         private void GetNodeNames(string nodeName,ref string ctrlName,ref string panelName)
         {
-            int indexOfSpace = nodeName.IndexOf(' ',0);
+            int indexOfSpace = nodeName.IndexOf("  (", StringComparison.Ordinal);
             int indexOfBegin = nodeName.IndexOf('(');
             int indexOfEnd = nodeName.IndexOf(')');
             if (indexOfSpace == -1 || indexOfBegin == -1 || indexOfEnd == -1)
