@@ -240,16 +240,17 @@ namespace ControlMoudle
             {
                 this.MinorTickCount = nValue;
             }
-            // MaxValue is assigned before MinValue, and both come back as whole numbers.
-            bRes = GetValueInt(nodeScale, "MaxValue", ref nValue);
+            // MaxValue is assigned before MinValue, and both keep their fractional part.
+            float fValue = 0;
+            bRes = GetValueFloat(nodeScale, "MaxValue", ref fValue);
             if (bRes)
             {
-                this.MaxValue = nValue;
+                this.MaxValue = fValue;
             }
-            bRes = GetValueInt(nodeScale, "MinValue", ref nValue);
+            bRes = GetValueFloat(nodeScale, "MinValue", ref fValue);
             if (bRes)
             {
-                this.MinValue = nValue;
+                this.MinValue = fValue;
             }
 
         }

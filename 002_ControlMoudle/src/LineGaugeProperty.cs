@@ -108,8 +108,9 @@ namespace ControlMoudle
                 int nScale = 0;
                 if (GetValueInt(node, "MajorTickCount", ref nScale)) this.MajorTickCount = nScale;
                 if (GetValueInt(node, "MinorTickCount", ref nScale)) this.MinorTickCount = nScale;
-                if (GetValueInt(node, "MaxValue", ref nScale)) this.MaxValue = nScale;
-                if (GetValueInt(node, "MinValue", ref nScale)) this.MinValue = nScale;
+                float fScale = 0;
+                if (GetValueFloat(node, "MaxValue", ref fScale)) this.MaxValue = fScale;
+                if (GetValueFloat(node, "MinValue", ref fScale)) this.MinValue = fScale;
             }
             int nValue = 0;
             if (GetValueInt(xmlProperty, "DefaultValue", ref nValue))

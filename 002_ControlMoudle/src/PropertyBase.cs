@@ -119,6 +119,21 @@ namespace ControlMoudle
             return bRes;
         }
 
+        /// <summary>
+        /// Like GetValueInt, for a value that may have a fractional part.
+        /// </summary>
+        protected bool GetValueFloat(XmlNode node, string name, ref float floatValue)
+        {
+            XmlNode digitalNode = node.SelectSingleNode(name);
+            float fResult;
+            if (digitalNode == null || digitalNode.Attributes["Value"] == null || !float.TryParse(digitalNode.Attributes["Value"].Value, out fResult))
+            {
+                return false;
+            }
+            floatValue = fResult;
+            return true;
+        }
+
         //写属性值
         protected void SetValue(System.Xml.XmlDocument xmlDoc, System.Xml.XmlNode parent, string nodeName, string attrValue)
         {
