@@ -120,9 +120,10 @@ namespace ControlMoudle
             float srcSize = sourFont.Size;
             string name = sourFont.Name;
             Font retFont = sourFont;
+            bool shrunk = false;
 
-            // The loop has no limit on its number of passes; it relies on the 20-pixel window
-            // being wider than one 2-point step.
+            // The loop stops once a shrink has brought the width under rcWnd, or when the size
+            // cannot drop by another step and stay above zero.
             while (true)
             {
                 SizeF sz = g.MeasureString(maxLenStr, retFont);
@@ -133,10 +134,19 @@ namespace ControlMoudle
 
                 if (sz.Width > rcWnd.Width)
                 {
+                    if (srcSize - 2 <= 0)
+                    {
+                        break;
+                    }
                     srcSize -= 2;
+                    shrunk = true;
                 }
                 else
                 {
+                    if (shrunk)
+                    {
+                        break;
+                    }
                     srcSize += 2;
                 }
                 retFont = new Font(name, srcSize);

@@ -92,6 +92,10 @@ namespace Tests
             Assert.Equal("7", g.CustomCtrl.Text);
             g.GetPropertyObj().SetValue(Data(7, "ON"));
             Assert.Equal("ON", g.CustomCtrl.Text);
+            // Shrunk to nothing, the label keeps the smallest font it can fit.
+            g.CustomCtrl.Width = 0;
+            g.CustomCtrl.LineMaxCharCount = 4;
+            Assert.True(MainFormFixture.Get<Font>(g.CustomCtrl, "_fontPaint").Size > 0);
         }
 
         [Fact]
