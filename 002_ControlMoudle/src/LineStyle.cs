@@ -166,7 +166,7 @@ namespace ControlMoudle
                         linerGauge.Scales.Add(linearScale);
                     }
 
-                    bRet = false;
+                    bRet = true;
                 }
             }
 
@@ -250,6 +250,8 @@ namespace ControlMoudle
 
                 // コンポーネントを追加する。
                 linerGauge.Levels.Add(linearLevel);
+
+                bRet = true;
             }
 
             return bRet;
