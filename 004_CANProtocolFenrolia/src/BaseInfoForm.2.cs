@@ -141,9 +141,9 @@ namespace CANProtocolFenrolia
             }
             else
             {
-                // Rejected text becomes "0" instead of the stored value; CircleTime itself is left
+                // Rejected text is replaced by the stored value; CircleTime itself is left
                 // unchanged.
-                editCycleTime.Text = "0";
+                editCycleTime.Text = _msgObj.CircleTime.ToString();
                 editCycleTime.Focus();
             }
         }
