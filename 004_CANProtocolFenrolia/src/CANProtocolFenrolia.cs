@@ -31,14 +31,13 @@ namespace CANProtocolFenrolia
                 int len = args.GetLength(0);
                 if (len > 0)
                 {
-                    // Each switch is read from args[i-1] with its value in args[i], so the last
-                    // argument is never tested as a switch; "-o" or "-reg" given alone, or last,
-                    // is ignored.
-                    for (int i = 1; i < len; i ++)
+                    // Each switch is read from args[i-1] with its value in args[i]; "-o" given
+                    // alone, or last, is ignored.
+                    for (int i = 1; i <= len; i ++)
                     {
                         string strCmd = args[i-1];
                         strCmd = strCmd.ToLower();
-                        if (strCmd == "-o")
+                        if (strCmd == "-o" && i < len)
                         {
                             filePath = args[i];
                         }
