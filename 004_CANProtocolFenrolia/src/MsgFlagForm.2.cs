@@ -85,11 +85,11 @@ namespace CANProtocolFenrolia
         {
             if (Visible)
             {
-                UpdateTreeList();
                 if (_idSugForm == null)
                 {
                     CreateLayoutViews();
                 }
+                UpdateTreeList();
             }
         }      
         public void UpdateTreeList()
@@ -130,8 +130,8 @@ namespace CANProtocolFenrolia
                 */
                 if (_idSugForm != null)
                 {
-                    // The layout views are created only on first showing, after the first
-                    // UpdateTreeList, so until then only the list is filled.
+                    // The layout views are created only on first showing, so until then only the
+                    // list is filled.
                     SUGINFO  info;
                     Utility.GetSugInfo(sug, out info);
                     if (sug.LayoutInID == FlagDataPos.FDP_FRAME_ID)
@@ -219,7 +219,7 @@ namespace CANProtocolFenrolia
 
             if (e.Column == nameColumn)
             {
-                if (_message.IsAvaliableFlagName(e.Value.ToString(), obj))
+                if (e.Value != null && _message.IsAvaliableFlagName(e.Value.ToString(), obj))
                 {
                     obj.Name = e.Value.ToString();
                 }
@@ -300,6 +300,7 @@ namespace CANProtocolFenrolia
         {
             if (listFlagSug.Selection.Count > 0)
             {
+                CANProtocolFenrolia.Form1.Modified = true;
                 foreach (TreeListNode node in listFlagSug.Selection)
                 {
                     // Segments are read back from the hidden object column and removed from the
