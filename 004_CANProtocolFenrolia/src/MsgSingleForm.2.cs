@@ -161,12 +161,12 @@ namespace CANProtocolFenrolia
         {
             if (Visible)
             {
-                UpdateTreeList();
                 //创建布局
                 if (_layoutForm == null)
                 {
                     CreateLayoutForm();
                 }
+                UpdateTreeList();
                 if (_message != null)
                 {
                     // Signals can only be added when the message has data bytes to place them in.
@@ -378,7 +378,7 @@ namespace CANProtocolFenrolia
 
         private void listSingle_Leave(object sender, EventArgs e)
         {
-            if (listSingle.Nodes.Count == 0)
+            if (listSingle.Nodes.Count == 0 || listSingle.Selection.Count == 0)
             {
                 return;
             }
@@ -419,6 +419,7 @@ namespace CANProtocolFenrolia
         {
             if (listSingle.Selection.Count > 0)
             {
+                Form1.Modified = true;
                 // The model objects are removed before the nodes are deleted, because deletion
                 // removes the nodes this loop reads from.
                 foreach (TreeListNode node in listSingle.Selection)

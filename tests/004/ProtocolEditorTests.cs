@@ -109,6 +109,16 @@ namespace Tests
             Call(f, "treeList_KeyDown", Tree(f), new KeyEventArgs(Keys.Delete));
             Assert.Single(msg.SingleList);
             Assert.Single(Tree(f).Nodes[0].Nodes[0].Nodes);
+            // Cutting the last one from the message's signal list is a change to save.
+            Select(Tree(f).Nodes[0].Nodes[0]);
+            Form1.Modified = false;
+            const BindingFlags priv = BindingFlags.NonPublic | BindingFlags.Instance;
+            object list = typeof(Form1).GetField("_msgSingleForm", priv).GetValue(f);
+            Call(list, "UpdateTreeList");
+            ((TreeList)list.GetType().GetField("listSingle", priv).GetValue(list)).Nodes[0].Selected = true;
+            Call(list, "menuCut_ItemClick", null, null);
+            Assert.Empty(msg.SingleList);
+            Assert.True(Form1.Modified);
         }
 
         [Fact]
