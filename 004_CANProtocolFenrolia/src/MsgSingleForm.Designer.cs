@@ -211,7 +211,7 @@ namespace CANProtocolFenrolia
             // 
             resources.ApplyResources(this.startPosColumn, "startPosColumn");
             this.startPosColumn.ColumnEdit = this.editDecNum;
-            this.startPosColumn.FieldName = "treeListColumn1";
+            this.startPosColumn.FieldName = "起始位置";
             this.startPosColumn.Format.FormatString = "{0} Bit";
             this.startPosColumn.Format.FormatType = DevExpress.Utils.FormatType.Custom;
             this.startPosColumn.Name = "startPosColumn";
