@@ -117,11 +117,11 @@ namespace CANProtocolFenrolia
         {
             if (this.Visible)
             {
-                UpdateTreeList();
                 if (_layoutForm == null)
                 {
                     CreateLayoutForm();
                 }
+                UpdateTreeList();
                 if (_message != null)
                 {
                     btnAdd.Enabled = _message.Datalen > 0;
@@ -298,6 +298,7 @@ namespace CANProtocolFenrolia
         private void listSingle_Leave(object sender, EventArgs e)
         {
             if (this.listSingle.Nodes.Count == 0) return;
+            if (this.listSingle.Selection.Count == 0 || this.listSingle.Selection[0] == null) return;
             if (!IsAvaliableRange(this.listSingle.Selection[0]))
             {
                 this.listSingle.Focus();
@@ -350,6 +351,7 @@ namespace CANProtocolFenrolia
                         break;
                     //复制，粘贴，剪切
                     case Keys.X:
+                        Form1.Modified = true;
                         CopySingles();
                         DeleteSingle();
                         break;
@@ -421,6 +423,7 @@ namespace CANProtocolFenrolia
 
         private void menuCut_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            Form1.Modified = true;
             CopySingles();
             DeleteSingle();
         }
@@ -634,7 +637,7 @@ namespace CANProtocolFenrolia
             // 
             this.startPosColumn.Caption = "起始位序号";
             this.startPosColumn.ColumnEdit = this.editDecNum;
-            this.startPosColumn.FieldName = "treeListColumn1";
+            this.startPosColumn.FieldName = "起始位置";
             this.startPosColumn.Format.FormatString = "{0} Bit";
             this.startPosColumn.Format.FormatType = DevExpress.Utils.FormatType.Custom;
             this.startPosColumn.Name = "startPosColumn";
