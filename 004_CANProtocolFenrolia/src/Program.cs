@@ -33,12 +33,12 @@ namespace CANProtocolFenrolia
                     // Each argument is read as a switch and the one after it as its value: for "-o
                     // a.ccp", args[0] matches and file becomes "a.ccp". A later -o overwrites an
                     // earlier one.
-                    for (int i = 1; i < args.GetLength(0); i++)
+                    for (int i = 1; i <= args.GetLength(0); i++)
                     {
                         string tempStr = args[i - 1];
                         tempStr = tempStr.ToLower();
 
-                        if (tempStr == "-o")		// 打开文件               
+                        if (tempStr == "-o" && i < args.GetLength(0))		// 打开文件               
                         {
                             file = args[i];
                         }
