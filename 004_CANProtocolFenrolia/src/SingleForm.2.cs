@@ -133,9 +133,10 @@ namespace CANProtocolFenrolia {
             // Column 1 of the selected node holds the signal, and column 1 of its parent holds the
             // message. A node without a signal leaves the previous fields untouched.
             DevExpress.XtraTreeList.Nodes.TreeListNode sn = _formTop.GetSelectNode();
-            _single = sn.GetValue(1) as CANSingle;
-            if (_single == null)
+            CANSingle single = sn.GetValue(1) as CANSingle;
+            if (single == null)
                 return;
+            _single = single;
             _message = sn.ParentNode.GetValue(1) as CANMessage;
 
             // The items are filled before the text is set, so the current table name is already in
