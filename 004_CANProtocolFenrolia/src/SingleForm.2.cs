@@ -74,6 +74,11 @@ namespace CANProtocolFenrolia {
 		}
 
 		private void editFactor_Validated(object sender, EventArgs e) {
+            // An emptied field gets the stored value back.
+            if (editFactor.EditValue == null) {
+                editFactor.Text = _single.Factor.ToString();
+                return;
+            }
             if (editFactor.EditValue.ToString().Equals(_single.Factor.ToString()))
                 return;
             Form1.Modified = true;
@@ -81,6 +86,10 @@ namespace CANProtocolFenrolia {
         }
 
 		private void editOffset_Validated(object sender, EventArgs e) {
+            if (editOffset.EditValue == null) {
+                editOffset.Text = _single.Offset.ToString();
+                return;
+            }
             if (editOffset.EditValue.ToString().Equals(_single.Offset.ToString()))
                 return;
             Form1.Modified = true;
@@ -88,6 +97,10 @@ namespace CANProtocolFenrolia {
 		}
 
 		private void editMinvalue_Validated(object sender, EventArgs e) {
+            if (editMinvalue.EditValue == null) {
+                editMinvalue.Text = _single.Minimum.ToString();
+                return;
+            }
             if (editMinvalue.EditValue.ToString().Equals(_single.Minimum.ToString()))
                 return;
             Form1.Modified = true;
@@ -95,6 +108,10 @@ namespace CANProtocolFenrolia {
 		}
 
 		private void editMaxvalue_Validated(object sender, EventArgs e) {
+            if (editMaxvalue.EditValue == null) {
+                editMaxvalue.Text = _single.Maximum.ToString();
+                return;
+            }
             if (editMaxvalue.EditValue.ToString().Equals(_single.Maximum.ToString()))
                 return;
             Form1.Modified = true;

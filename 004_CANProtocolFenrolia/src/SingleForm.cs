@@ -162,8 +162,13 @@ namespace CANProtocolFenrolia
         /// </summary>
         private void editFactor_Validated(object sender, EventArgs e)
         {
-            // Both sides are formatted with the current culture. If the editor's value is null,
-            // this line throws.
+            // Both sides are formatted with the current culture. An emptied field gets the stored
+            // value back.
+            if (editFactor.EditValue == null)
+            {
+                this.editFactor.Text = _single.Factor.ToString();
+                return;
+            }
             if (editFactor.EditValue.ToString().Equals(_single.Factor.ToString()))
             {
                 return;
@@ -178,6 +183,11 @@ namespace CANProtocolFenrolia
         /// </summary>
         private void editOffset_Validated(object sender, EventArgs e)
         {
+            if (editOffset.EditValue == null)
+            {
+                this.editOffset.Text = _single.Offset.ToString();
+                return;
+            }
             if (editOffset.EditValue.ToString().Equals(_single.Offset.ToString()))
             {
                 return;
@@ -192,6 +202,11 @@ namespace CANProtocolFenrolia
         /// </summary>
         private void editMinvalue_Validated(object sender, EventArgs e)
         {
+            if (editMinvalue.EditValue == null)
+            {
+                this.editMinvalue.Text = _single.Minimum.ToString();
+                return;
+            }
             if (editMinvalue.EditValue.ToString().Equals(_single.Minimum.ToString()))
             {
                 return;
@@ -206,6 +221,11 @@ namespace CANProtocolFenrolia
         /// </summary>
         private void editMaxvalue_Validated(object sender, EventArgs e)
         {
+            if (editMaxvalue.EditValue == null)
+            {
+                this.editMaxvalue.Text = _single.Maximum.ToString();
+                return;
+            }
             if (editMaxvalue.EditValue.ToString().Equals(_single.Maximum.ToString()))
             {
                 return;

@@ -131,6 +131,11 @@ namespace Tests
             const BindingFlags priv = BindingFlags.NonPublic | BindingFlags.Instance;
             object panel = typeof(Form1).GetField("_singleForm", priv).GetValue(f);
             Assert.Equal("km", ((Control)panel.GetType().GetField("editUnit", priv).GetValue(panel)).Text);
+            // An emptied number field gets the signal's value back.
+            Control factor = (Control)panel.GetType().GetField("editFactor", priv).GetValue(panel);
+            factor.Text = "";
+            Call(panel, "editFactor_Validated", factor, EventArgs.Empty);
+            Assert.Equal("1", factor.Text);
         }
 
         [Fact]

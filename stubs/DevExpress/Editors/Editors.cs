@@ -11,7 +11,7 @@ namespace DevExpress.XtraEditors
 {
     public enum SplitFixedPanel { Panel1, Panel2 }
 
-    // Single-line editor: EditValue mirrors Text; EditValueChanging (cancelable) and EditValueChanged are raised.
+    // Single-line editor: EditValue mirrors Text (null when a Numeric mask leaves it empty); EditValueChanging (cancelable) and EditValueChanged are raised.
     public class TextEdit : TextBox
     {
         public TextEdit()
@@ -26,7 +26,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public object EditValue
         {
-            get { return Text; }
+            get { return props.GetEditorValue(this); }
             set
             {
                 string s = value == null ? "" : value.ToString();
