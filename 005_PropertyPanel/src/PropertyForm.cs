@@ -319,6 +319,10 @@ namespace PropertyPanel
         {
             this.propertyGrid.RetrieveFields();
             SetFieldEdits();
+            if (propertyGrid.SelectedObjects != null && propertyGrid.SelectedObjects.Length > 1)
+            {
+                EnableCaptionEditable(false, propertyGrid.Rows);
+            }
         }
     }
 }
