@@ -47,10 +47,10 @@ namespace WorkSpaceMoudel
             int nRow = ptNew.Y / _formReport.GirdWide;
             int nCol = ptNew.X / _formReport.GirdWide;
 
-            int nIndex = _formReport.DisplayRectangle.Width / _formReport.GirdWide * nRow + nCol;
+            int nIndex = _formReport.Size.Width / _formReport.GirdWide * nRow + nCol;
             // Past the middle of a cell, the slot after it is chosen. Example: GirdWide 100 and
-            // display width 450 give 4 columns. Point (260,130) is row 1, column 2, index 6, and
-            // 60 > 50 makes it 7. Only X decides this.
+            // form width 450 give 4 columns, counted as GetCtrlPos counts them. Point (260,130) is
+            // row 1, column 2, index 6, and 60 > 50 makes it 7. Only X decides this.
             if (ptNew.X % _formReport.GirdWide > _formReport.GirdWide / 2) nIndex++;
             if (nIndex > _gaugeList.Count) nIndex = _gaugeList.Count;
 
@@ -268,6 +268,7 @@ namespace WorkSpaceMoudel
 
             Rectangle rt = this._formReport.DisplayRectangle;
             int nNewDisCol = rt.Width / _formReport.GirdWide;
+            if (nNewDisCol < 1) nNewDisCol = 1;
             int nNewYCount = this._formReport.DisplayRectangle.Height / _formReport.GirdWide;
             
             nRow = nIndex / nNewDisCol;
