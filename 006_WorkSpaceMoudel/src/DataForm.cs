@@ -248,9 +248,13 @@ namespace WorkSpaceMoudel
             object elem = null;
             foreach (string name in nameList)
             {
+                elem = null;
                 _dataPanel.EventPublisher.Publish(_dataPanel, PublicEventType.Single_Chart_Add_Element, name, ref elem);
-                DbcVariant dbc = (DbcVariant)elem;
-                AddElement(ref dbc);
+                if (elem != null)
+                {
+                    DbcVariant dbc = (DbcVariant)elem;
+                    AddElement(ref dbc);
+                }
             }
         }
 

@@ -78,6 +78,12 @@ namespace Tests
             MenuClick(panel, 1, 0);
             Assert.Equal("VehSpeed", Names(panel));
             Assert.Contains(PublicEventType.Single_Chart_Delete_Element, _ws.Seen);
+            // A saved list naming a signal the protocol no longer has restores the others.
+            _ws.Signals = name => name == "Gone" ? (DbcVariant?)null : WorkspaceFixture.Signal(name);
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<Panel><SingleList><Single Name=\"Gone\"/><Single Name=\"EngineSpeed\"/></SingleList></Panel>");
+            panel.SetPanelXml(doc.DocumentElement);
+            Assert.Equal("VehSpeed EngineSpeed", Names(panel));
         }
 
         [Fact]
