@@ -237,17 +237,22 @@ namespace WorkSpaceMoudel
         private void ModifyGaugesName(XmlNode rootNode)
         {
             XmlNodeList gaugeNodes = rootNode.ChildNodes;
+            List<string> usedNames = new List<string>();
             foreach (XmlNode gaugeNode in gaugeNodes)
             {
                 // Every child node must carry a Name attribute; a missing one throws here.
                 string oldName = gaugeNode.Attributes["Name"].Value;
                 ControlMoudle.GaugeBase ctrl=GetCtrl(oldName);
-                // Only names already used on this canvas are changed.
-                if (ctrl != null)
+                string newName = oldName;
+                // Only names already used on this canvas or by an earlier pasted gauge are changed.
+                if (ctrl != null || usedNames.Contains(oldName))
                 {
-                    string newName = GetAvaliableName(oldName);
+                    newName = GetAvaliableName(oldName);
+                    while (usedNames.Contains(newName))
+                        newName = GetAvaliableName(newName);
                     gaugeNode.Attributes["Name"].Value = newName;
                 }
+                usedNames.Add(newName);
             }
         }
 

@@ -143,6 +143,18 @@ namespace Tests
             _ws.Publish(PublicEventType.MouseModifyProperty, param);
         }
 
+        // Runs the action, closing the message boxes it shows, and returns how many there were.
+        private static int ClosingBoxes(Action action)
+        {
+            int shown = 0;
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { shown++; f.Close(); } };
+            closer.Start();
+            action();
+            closer.Dispose();
+            return shown;
+        }
+
         [Fact]
         public void RenameCaptionWithUndoAndDuplicateRefused()
         {
@@ -154,11 +166,7 @@ namespace Tests
             Publish(PublicEventType.CtrlRedoNotice, panel);
             Assert.NotNull(_ws.Gauge(panel, "速度"));
             // The duplicate is refused with a message box (closed here) and the caption stays.
-            Timer closer = new Timer { Interval = 200 };
-            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close(); };
-            closer.Start();
-            _ws.Gauge(panel, "速度").GetPropertyObj().Caption = "控件1";
-            closer.Stop();
+            Assert.Equal(1, ClosingBoxes(() => _ws.Gauge(panel, "速度").GetPropertyObj().Caption = "控件1"));
             Assert.Equal("速度 控件1", string.Join(" ", _ws.Gauges(panel).Select(g => g.GaugeCaption)));
         }
 
@@ -223,6 +231,12 @@ namespace Tests
             WorkspaceFixture.Raise(other.GetForm(), "OnMouseUp", WorkspaceFixture.Left(450, 450));
             Publish(PublicEventType.ControlPasteNotice, other);
             Assert.Equal("0:0,0 0_0:3,4 2:5,4", Cells(other));
+            // Pasting 控件0 and 控件0_0 next to themselves gives each a name of its own.
+            ((ICtrlNeed)other).SelectGaugeCtrl(_ws.Gauge(other, "控件0"), false, false);
+            ((ICtrlNeed)other).SelectGaugeCtrl(_ws.Gauge(other, "控件0_0"), true, false);
+            Publish(PublicEventType.ControlCopyNotice, other);
+            Assert.Equal(0, ClosingBoxes(() => Publish(PublicEventType.ControlPasteNotice, other)));
+            Assert.Equal(5, _ws.Gauges(other).Select(g => g.GaugeCaption).Distinct().Count());
         }
     }
 }
