@@ -52,7 +52,8 @@ namespace WorkSpaceMoudel
         {
             // Reads the ID of the first selected row. btnOK's DialogResult is OK, so the form
             // closes after this handler.
-            _selMarkID = Convert.ToUInt32( tipList.Selection[0].GetValue(idColumn));
+            if (tipList.Selection.Count > 0)
+                _selMarkID = Convert.ToUInt32( tipList.Selection[0].GetValue(idColumn));
         }
 
         protected override void Dispose(bool disposing)
