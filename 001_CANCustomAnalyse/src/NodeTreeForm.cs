@@ -322,14 +322,14 @@ namespace CANCustomAnalyse
         /// </summary>
         private void GetNodeNames(string nodeName,ref string ctrlName,ref string panelName)
         {
-            int indexOfSpace = nodeName.IndexOf("  (", StringComparison.Ordinal);
+            int indexOfPanelMark = nodeName.IndexOf("  (", StringComparison.Ordinal);
             int indexOfBegin = nodeName.IndexOf('(');
             int indexOfEnd = nodeName.IndexOf(')');
-            if (indexOfSpace == -1 || indexOfBegin == -1 || indexOfEnd == -1)
+            if (indexOfPanelMark == -1 || indexOfBegin == -1 || indexOfEnd == -1)
             {
                 return;
             }
-            ctrlName = nodeName.Substring(0, indexOfSpace);
+            ctrlName = nodeName.Substring(0, indexOfPanelMark);
             panelName = nodeName.Substring(indexOfBegin + 1, indexOfEnd - indexOfBegin - 1);
         }
 
