@@ -252,22 +252,22 @@ namespace CANProtocolFenrolia
             // Only digits and upper case letters are keys, so callers must upper case their input
             // first.
             s_HexTable = new Hashtable();
-            s_HexTable.Add((char)'0', 0);
-            s_HexTable.Add((char)'1', 1);
-            s_HexTable.Add((char)'2', 2);
-            s_HexTable.Add((char)'3', 3);
-            s_HexTable.Add((char)'4', 4);
-            s_HexTable.Add((char)'5', 5);
-            s_HexTable.Add((char)'6', 6);
-            s_HexTable.Add((char)'7', 7);
-            s_HexTable.Add((char)'8', 8);
-            s_HexTable.Add((char)'9', 9);
-            s_HexTable.Add((char)'A', 10);
-            s_HexTable.Add((char)'B', 11);
-            s_HexTable.Add((char)'C', 12);
-            s_HexTable.Add((char)'D', 13);
-            s_HexTable.Add((char)'E', 14);
-            s_HexTable.Add((char)'F', 15);
+            s_HexTable.Add('0', 0);
+            s_HexTable.Add('1', 1);
+            s_HexTable.Add('2', 2);
+            s_HexTable.Add('3', 3);
+            s_HexTable.Add('4', 4);
+            s_HexTable.Add('5', 5);
+            s_HexTable.Add('6', 6);
+            s_HexTable.Add('7', 7);
+            s_HexTable.Add('8', 8);
+            s_HexTable.Add('9', 9);
+            s_HexTable.Add('A', 10);
+            s_HexTable.Add('B', 11);
+            s_HexTable.Add('C', 12);
+            s_HexTable.Add('D', 13);
+            s_HexTable.Add('E', 14);
+            s_HexTable.Add('F', 15);
         }
 
 

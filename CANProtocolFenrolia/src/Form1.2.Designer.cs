@@ -1857,15 +1857,15 @@ namespace CANProtocolFenrolia
                 return false;
             }
 
-            CANMessage parentMsgNode = msgNode.GetValue(1) as CANMessage;
-            if (parentMsgNode != null)
+            CANMessage parentMsg = msgNode.GetValue(1) as CANMessage;
+            if (parentMsg != null)
             {
                 System.Collections.ArrayList canSingles = new System.Collections.ArrayList();
                 SetXml(DataType.DATA_SINGLE, xmlValue, ref canSingles);
                 foreach(CANSingle candSingle in canSingles)
                 {
                     candSingle.Name=GetCopyName(candSingle.Name,msgNode);
-                    parentMsgNode.SingleList.Add(candSingle);
+                    parentMsg.SingleList.Add(candSingle);
 
                     TreeListNode newNode = treeList.AppendNode(new object[] { candSingle.Name, candSingle }, msgNode);
                     newNode.ImageIndex = 1;

@@ -44,9 +44,8 @@ namespace CANProtocolFenrolia
                 System.Xml.XmlNode node = doc.DocumentElement;
                 // Reads the third attribute of the root element as an integer language code: 0
                 // selects zh-CN and any other number selects en-US.
-                System.Xml.XmlAttribute attr = (System.Xml.XmlAttribute)node.Attributes[2];
-                string lang = attr.Value;
-                m_lang = int.Parse(lang);
+                System.Xml.XmlAttribute attr = node.Attributes[2];
+                m_lang = int.Parse(attr.Value);
                 switch (m_lang)
                 {
                     case 0:
@@ -125,20 +124,20 @@ namespace CANProtocolFenrolia
         //获取文件名
         private string GetCurrentFileName()
         {
-            string copyRightName = "";
+            string currentName = "";
             if (_filePath.Length == 0)
             {
-                copyRightName ="未命名文档.ccp";
+                currentName ="未命名文档.ccp";
             }
             else
             {
                 string fileName =Utility.GetFileName(_filePath);
                 if (fileName != null && fileName.Length > 0)
                 {
-                    copyRightName = fileName;
+                    currentName = fileName;
                 }
             }
-            return copyRightName;
+            return currentName;
         }
         //树列表单击，选中单击的节点
         private void treeList_MouseDown(object sender, MouseEventArgs e)

@@ -240,8 +240,7 @@ namespace CANProtocolFenrolia
                 int start = Utility.GetAvaliableValue(s_value);
                 // The flag tells the range check whether the number is a start bit (true) or a
                 // width (false).
-                bool ifResult = Utility.IfFlagRangeAvaliable(_message, obj, start, true);
-                if (ifResult)
+                if (Utility.IfFlagRangeAvaliable(_message, obj, start, true))
                 {
                     obj.StartBit = start;
                     e.Node.SetValue(startPosColumn.AbsoluteIndex, start);
@@ -254,8 +253,7 @@ namespace CANProtocolFenrolia
             else if (e.Column == dlcColumn)
             {
                 int dlc = Utility.GetAvaliableValue(s_value);
-                bool ifResult = Utility.IfFlagRangeAvaliable(_message, obj, dlc, false);
-                if (ifResult)
+                if (Utility.IfFlagRangeAvaliable(_message, obj, dlc, false))
                 {
                     obj.DataLen = dlc;
                     e.Node.SetValue(dlcColumn.AbsoluteIndex, dlc);

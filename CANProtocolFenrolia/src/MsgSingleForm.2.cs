@@ -240,8 +240,7 @@ namespace CANProtocolFenrolia
         private void MsgSingleForm_Load(object sender, EventArgs e)
         {
             // The splitter starts at half the client width.
-            int iTwo = ClientRectangle.Location.X + ClientRectangle.Width / 2;
-            splitContainerControl1.SplitterPosition = iTwo;
+            splitContainerControl1.SplitterPosition = ClientRectangle.Location.X + ClientRectangle.Width / 2;
         }
 
         private void listSingle_CellValueChanged(object sender, DevExpress.XtraTreeList.CellValueChangedEventArgs e)
@@ -280,8 +279,7 @@ namespace CANProtocolFenrolia
                 // The new start is checked against the current length. If it is rejected, the old
                 // start is written back so the cell and the model stay equal.
                 int start = Utility.GetAvaliableValue(szValue);
-                bool ret = Utility.IfSingleRangeAvaliable(_message, start, single.DataLen, true);
-                if (ret)
+                if (Utility.IfSingleRangeAvaliable(_message, start, single.DataLen, true))
                 {
                     single.StartBit = start;
                     e.Node.SetValue(startPosColumn.AbsoluteIndex, start);
@@ -296,8 +294,7 @@ namespace CANProtocolFenrolia
                 // The new length is checked against the current start. If it is rejected, the cell
                 // reverts to the stored length.
                 int len = Utility.GetAvaliableValue(szValue);
-                bool ret = Utility.IfSingleRangeAvaliable(_message, single.StartBit, len, false);
-                if (ret)
+                if (Utility.IfSingleRangeAvaliable(_message, single.StartBit, len, false))
                 {
                     single.DataLen = len;
                     e.Node.SetValue(dlcColumn.AbsoluteIndex, len);
@@ -399,9 +396,9 @@ namespace CANProtocolFenrolia
         /// <returns></returns>
         private bool IsAvaliableRange(TreeListNode node)
         {
-            double iMinValue = Convert.ToDouble(node.GetValue(minColumn.AbsoluteIndex));
-            double iMaxValue = Convert.ToDouble(node.GetValue(maxColumn.AbsoluteIndex));
-            if (iMinValue > iMaxValue)
+            double minValue = Convert.ToDouble(node.GetValue(minColumn.AbsoluteIndex));
+            double maxValue = Convert.ToDouble(node.GetValue(maxColumn.AbsoluteIndex));
+            if (minValue > maxValue)
             {
                 MessageBox.Show(Resource1.str2_signalmaxlminagain, Resource1.str_errortip, MessageBoxButtons.OK, MessageBoxIcon.Warning); //"信号的最大值必须大于最小值，请重新设置！", "错误"
                 return false;

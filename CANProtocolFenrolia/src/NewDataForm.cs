@@ -156,8 +156,7 @@ namespace CANProtocolFenrolia
             int avaliableValue = Utility.GetAvaliableValue(this.editStart.Text);
             // The start bit is checked against the width already held, so a new start bit is
             // tested together with the existing length.
-            bool flag = Utility.IfSingleRangeAvaliable(this._message, avaliableValue, this._single.DataLen, true);
-            if (flag)
+            if (Utility.IfSingleRangeAvaliable(this._message, avaliableValue, this._single.DataLen, true))
             {
                 this._single.StartBit = avaliableValue;
                 this.editStart.Text = avaliableValue.ToString();
@@ -181,8 +180,7 @@ namespace CANProtocolFenrolia
             int avaliableValue = Utility.GetAvaliableValue(this.editWide.Text);
             // The width is checked against the start bit already held, so the start bit has to be
             // accepted first.
-            bool flag = Utility.IfSingleRangeAvaliable(this._message, this._single.StartBit, avaliableValue, false);
-            if (flag)
+            if (Utility.IfSingleRangeAvaliable(this._message, this._single.StartBit, avaliableValue, false))
             {
                 this._single.DataLen = avaliableValue;
                 this.editWide.Text = avaliableValue.ToString();

@@ -84,8 +84,7 @@ namespace CANProtocolFenrolia
 		{
 			int dataLen = Utility.GetAvaliableValue(editSegWide.Text);
 
-			bool avalible = Utility.IfFlagRangeAvaliable(_message, _flagSug, dataLen, false);
-			if(avalible)
+			if(Utility.IfFlagRangeAvaliable(_message, _flagSug, dataLen, false))
 			{
 				_flagSug.DataLen = dataLen;
 				editSegWide.Text = dataLen.ToString();
@@ -102,8 +101,7 @@ namespace CANProtocolFenrolia
 		void editStart_Validated(object sender, EventArgs e)
 		{
 			int startBit = Utility.GetAvaliableValue(editStart.Text);
-			bool avalible = Utility.IfFlagRangeAvaliable(_message,_flagSug, startBit,true);
-			if(avalible)
+			if(Utility.IfFlagRangeAvaliable(_message,_flagSug, startBit,true))
 			{
 				_flagSug.StartBit = startBit;
 				editStart.Text = startBit.ToString();
@@ -124,7 +122,7 @@ namespace CANProtocolFenrolia
 			{
 				text = editValue.Text;
 			}
-			ulong oriVal = Convert.ToUInt64(Utility.HexStringToNumber(text));
+			ulong oriVal = Utility.HexStringToNumber(text);
 			editValue.Text = Utility.NumberToHexString(oriVal);
 			_flagSug.Value = oriVal;
 		}

@@ -20,26 +20,26 @@ namespace CANProtocolFenrolia
 
         private void SaveReg(string _FilePathString, string p_FileTypeName)
         {
-            RegistryKey fileInfo = Registry.ClassesRoot.OpenSubKey("", true);
-            RegistryKey theReg = fileInfo.OpenSubKey(p_FileTypeName, true);
+            RegistryKey classesRoot = Registry.ClassesRoot.OpenSubKey("", true);
+            RegistryKey theReg = classesRoot.OpenSubKey(p_FileTypeName, true);
             if (theReg != null)      //如果存在这样的项则删除
             {
                 // Recreated so old values do not remain. DeleteSubKey throws if the key has child
                 // keys, unlike the DeleteSubKeyTree used below.
-                fileInfo.DeleteSubKey(p_FileTypeName, true);
+                classesRoot.DeleteSubKey(p_FileTypeName, true);
             }
-            fileInfo.CreateSubKey(p_FileTypeName); //创建项
-            theReg = fileInfo.OpenSubKey(p_FileTypeName, true);
+            classesRoot.CreateSubKey(p_FileTypeName); //创建项
+            theReg = classesRoot.OpenSubKey(p_FileTypeName, true);
             // The default value names the ProgID key that holds the open command and icon.
             theReg.SetValue("", "CANProtocolFenrolia");//设置默认值
 
-            theReg = fileInfo.OpenSubKey("CANProtocolFenrolia", true);
+            theReg = classesRoot.OpenSubKey("CANProtocolFenrolia", true);
             if (theReg != null)      //如果存在这样的项则删除
             {
-                fileInfo.DeleteSubKeyTree("CANProtocolFenrolia");
+                classesRoot.DeleteSubKeyTree("CANProtocolFenrolia");
             }
-            fileInfo.CreateSubKey("CANProtocolFenrolia"); //创建项
-            theReg = fileInfo.OpenSubKey("CANProtocolFenrolia", true);
+            classesRoot.CreateSubKey("CANProtocolFenrolia"); //创建项
+            theReg = classesRoot.OpenSubKey("CANProtocolFenrolia", true);
             theReg.CreateSubKey("shell");
             theReg = theReg.OpenSubKey("shell", true);
             theReg.CreateSubKey("open");
@@ -52,7 +52,7 @@ namespace CANProtocolFenrolia
             res = "\"" + _FilePathString + "\" -o \"%1\"";
             theReg.SetValue("", res); //双击启动方式
 
-            theReg = fileInfo.OpenSubKey("CANProtocolFenrolia", true);
+            theReg = classesRoot.OpenSubKey("CANProtocolFenrolia", true);
             theReg.CreateSubKey("DefaultIcon");
             theReg = theReg.OpenSubKey("DefaultIcon", true);
             // The icon is expected beside the executable.

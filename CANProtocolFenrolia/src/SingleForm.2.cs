@@ -44,8 +44,7 @@ namespace CANProtocolFenrolia {
             // The new start bit is checked against the parent message using the current width
             // before anything is stored. A rejected value restores the old text and keeps focus
             // here.
-            bool res = Utility.IfSingleRangeAvaliable(_message, start, _single.DataLen, true);
-            if (res) {
+            if (Utility.IfSingleRangeAvaliable(_message, start, _single.DataLen, true)) {
 				_single.StartBit = start;
                 editStart.Text = start.ToString();
 			}
@@ -62,8 +61,7 @@ namespace CANProtocolFenrolia {
             int width = Utility.GetAvaliableValue(editWide.Text);
             // The new width is checked against the current start bit. A rejected value is reverted
             // the same way.
-            bool res= Utility.IfSingleRangeAvaliable(_message, _single.StartBit, width,false);
-            if (res) {
+            if (Utility.IfSingleRangeAvaliable(_message, _single.StartBit, width,false)) {
 				_single.DataLen = width;
 				editWide.Text = width.ToString();
 			}
@@ -149,12 +147,12 @@ namespace CANProtocolFenrolia {
         private void UpdateCtrl() {
             // Column 1 of the selected node holds the signal, and column 1 of its parent holds the
             // message. A node without a signal leaves the previous fields untouched.
-            DevExpress.XtraTreeList.Nodes.TreeListNode sn = _formTop.GetSelectNode();
-            CANSingle single = sn.GetValue(1) as CANSingle;
+            DevExpress.XtraTreeList.Nodes.TreeListNode selNode = _formTop.GetSelectNode();
+            CANSingle single = selNode.GetValue(1) as CANSingle;
             if (single == null)
                 return;
             _single = single;
-            _message = sn.ParentNode.GetValue(1) as CANMessage;
+            _message = selNode.ParentNode.GetValue(1) as CANMessage;
 
             // The items are filled before the text is set, so the current table name is already in
             // the list.

@@ -190,7 +190,7 @@ namespace CANProtocolFenrolia
         {
             // Whenever the key is present this also shows the duplicate warning, so every caller
             // that hits an existing key shows it too.
-            int index = _statuValue.ValueList.IndexOfKey ((uint)value);
+            int index = _statuValue.ValueList.IndexOfKey (value);
             if(index!=-1)
             {
                 MessageBox.Show(Resource1.str3_curvalueexsitagain, Resource1.str_errortip, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
