@@ -390,7 +390,7 @@ namespace CANCustomAnalyse {
             {
                 ITBDataPanel panel = e.Document.Form as ITBDataPanel;
                 panel.ModifyChartView();
-                this._flag = true;
+                this._dataPanelFloated = true;
             }
         }
 
@@ -402,7 +402,7 @@ namespace CANCustomAnalyse {
         private void tabbedView1_DocumentActivated(object sender, DocumentEventArgs e)
         {
 
-            if (e.Document.Form is ITBDataPanel && _objDocument == e.Document && _flag)
+            if (e.Document.Form is ITBDataPanel && _objDocument == e.Document && _dataPanelFloated)
             {
                 ITBDataPanel panel = e.Document.Form as ITBDataPanel;
                 panel.ModifyChartView();

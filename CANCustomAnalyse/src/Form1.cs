@@ -32,10 +32,10 @@ namespace CANCustomAnalyse
     {
         /// <summary>
         /// Last document added to tabbedView1. DocumentActivated compares against it, together with
-        /// _flag, before calling ModifyChartView again.
+        /// _dataPanelFloated, before calling ModifyChartView again.
         /// </summary>
         private object _objDocument;
-        private bool  _flag;
+        private bool  _dataPanelFloated;
         /// <summary>
         /// Built on the first popup menu. Captions not in the table are left as they are.
         /// </summary>

@@ -120,18 +120,18 @@ namespace CANCustomAnalyse
         public void CreateTreeAsName(TreeNode rootNode, ArrayList nodeList)
         {
             string panelName;
-            TreeNode panelNode;
+            TreeNode ctrlNode;
             foreach (KeyValuePair<string, ArrayList> node in nodeList)
             {
                 panelName = node.Key;
                 foreach (GaugeBase gauge in node.Value)
                 {
-                    panelNode = new TreeNode();
-                    panelNode.Text = gauge.GaugeCaption + "  (" + panelName + ")";
-                    panelNode.ImageIndex = GetImageIndex(gauge.GaugesType);
-                    panelNode.SelectedImageIndex = panelNode.ImageIndex;
-                    panelNode.StateImageIndex = panelNode.ImageIndex;
-                    rootNode.Nodes.Add(panelNode);
+                    ctrlNode = new TreeNode();
+                    ctrlNode.Text = gauge.GaugeCaption + "  (" + panelName + ")";
+                    ctrlNode.ImageIndex = GetImageIndex(gauge.GaugesType);
+                    ctrlNode.SelectedImageIndex = ctrlNode.ImageIndex;
+                    ctrlNode.StateImageIndex = ctrlNode.ImageIndex;
+                    rootNode.Nodes.Add(ctrlNode);
                 }
             }
             nodeTree.Sort();

@@ -75,22 +75,22 @@ namespace ControlMoudle
         /// </summary>
         private DigitalGaugeDisplayMode NameToDigitalGaugeDisplayMode(string modeName)
         {
-            DigitalGaugeDisplayMode dgdm = DigitalGaugeDisplayMode.SevenSegment;
+            DigitalGaugeDisplayMode mode = DigitalGaugeDisplayMode.SevenSegment;
             switch (modeName)
             {
                 case "FourteenSegment":
-                    dgdm = DigitalGaugeDisplayMode.FourteenSegment;
+                    mode = DigitalGaugeDisplayMode.FourteenSegment;
                     break;
                 case "Matrix5x8":
-                    dgdm = DigitalGaugeDisplayMode.Matrix5x8;
+                    mode = DigitalGaugeDisplayMode.Matrix5x8;
                     break;
                 case "Matrix8x14":
-                    dgdm = DigitalGaugeDisplayMode.Matrix8x14;
+                    mode = DigitalGaugeDisplayMode.Matrix8x14;
                     break;
                 default:
                     break;
             }
-            return dgdm;
+            return mode;
         }
 
         public override void SetValue(object data)

@@ -167,7 +167,7 @@ namespace WorkSpaceMoudel
 			int nIndex = 0;
 			int nRow = 0;
 			int nCol = 0;
-			nIndex = GetPointIndex(ptCursor, out nCol, out nRow);
+			nIndex = GetPointIndex(ptCursor, out nRow, out nCol);
 			return nIndex;
 		}
 
@@ -674,9 +674,9 @@ namespace WorkSpaceMoudel
 			for (int i = _gaugeList.Count - 1; i >= 0; i--)
 			{
 				ArrayList al = _gaugeList[i] as ArrayList;
-				foreach (object @object in al)
+				foreach (object gaugeObj in al)
 				{
-					if (@object != null)
+					if (gaugeObj != null)
 					{
 						for (int k = 0; k < nCount; k++)
 						{

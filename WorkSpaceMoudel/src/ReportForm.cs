@@ -172,14 +172,14 @@ namespace WorkSpaceMoudel
             if(_alignToGird.GaugeList.Count <= 0)
                 return;
             ArrayList row;
-            foreach(object order in _alignToGird.GaugeList)
+            foreach(object rowObj in _alignToGird.GaugeList)
             {
-                row = (ArrayList)order;
-                foreach(object gauge1 in row)
+                row = (ArrayList)rowObj;
+                foreach(object gauge in row)
                 {
                     // Null marks an empty grid cell.
-                    if(gauge1 != null)
-                        _autoLayout.GaugeList.Add(gauge1);
+                    if(gauge != null)
+                        _autoLayout.GaugeList.Add(gauge);
                 }
             }
         }
@@ -824,9 +824,9 @@ namespace WorkSpaceMoudel
             _ctrlPanelObj.EventPublisher.Publish(_ctrlPanelObj, PublicEventType.ctrlpanel_selectgaugechanged);
 
             //show selected gauge property
-            ArrayList list1 = new ArrayList();
-            list1.Add(gauge.GetPropertyObj());
-            _ctrlPanelObj.EventPublisher.Publish(_ctrlPanelObj, PublicEventType.showselectedgaugeproperty, list1);
+            ArrayList propertyObjList = new ArrayList();
+            propertyObjList.Add(gauge.GetPropertyObj());
+            _ctrlPanelObj.EventPublisher.Publish(_ctrlPanelObj, PublicEventType.showselectedgaugeproperty, propertyObjList);
             //选中新创建的控件（会触发对应控件属性页显示）
             SelectGaugeCtrl(gauge, false);
 
@@ -1316,18 +1316,18 @@ namespace WorkSpaceMoudel
 			nxOffset -= xOffset;
 			nyOffset -= yOffset;
 			LayoutTool.MoveSelectCtrl(nxOffset,nyOffset);
-			Point ptConst = new Point(ptCurrent.X,ptCurrent.Y);
-			ptConst = this.PointToClient(ptConst);
+			Point ptCursor = new Point(ptCurrent.X,ptCurrent.Y);
+			ptCursor = this.PointToClient(ptCursor);
             // The cursor is clamped to x from 0 to DisplayRectangle.Right and y from -GirdWide to
             // DisplayRectangle.Bottom, then converted to content coordinates.
-            ptConst.X = Math.Max(0, ptConst.X);
-            ptConst.Y = Math.Max(-GirdWide, ptConst.Y);
-            ptConst.X = Math.Min(ptConst.X, this.DisplayRectangle.Right);
-            ptConst.Y = Math.Min(ptConst.Y, this.DisplayRectangle.Bottom);
-            ptConst.Offset(-this.AutoScrollPosition.X, -this.AutoScrollPosition.Y);
+            ptCursor.X = Math.Max(0, ptCursor.X);
+            ptCursor.Y = Math.Max(-GirdWide, ptCursor.Y);
+            ptCursor.X = Math.Min(ptCursor.X, this.DisplayRectangle.Right);
+            ptCursor.Y = Math.Min(ptCursor.Y, this.DisplayRectangle.Bottom);
+            ptCursor.Offset(-this.AutoScrollPosition.X, -this.AutoScrollPosition.Y);
 
 			//先设置区域选择范围
-			LayoutTool.RelayoutGaugeCtrls(ptConst, true);
+			LayoutTool.RelayoutGaugeCtrls(ptCursor, true);
 		}
 		
 		/// <summary>

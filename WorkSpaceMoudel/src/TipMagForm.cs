@@ -182,13 +182,13 @@ namespace WorkSpaceMoudel
 
         private void SetXml()
         {
-            XmlDocument retXml = new XmlDocument();
-            retXml.XmlResolver = null;
-            retXml.LoadXml(_strXml);
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            doc.LoadXml(_strXml);
             this.tipList.BeginUpdate();
             this.tipList.ClearNodes();
             
-            XmlNode markManager = retXml.SelectSingleNode("MaskManager");
+            XmlNode markManager = doc.SelectSingleNode("MaskManager");
             int seq =1;
             // Each child element is one marker, and its element name is the shown name. POS,
             // REMARK and ID are all required. Numbering starts at 1, and POS shows with an " s"
