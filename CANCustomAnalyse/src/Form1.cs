@@ -830,8 +830,7 @@ namespace CANCustomAnalyse
                     return formNodeTree.RectangleToScreen(formNodeTree.ClientRectangle);                    
             }
             // Any other form type yields an empty rectangle.
-            Rectangle rect = new Rectangle();
-            return rect;
+            return new Rectangle();
         }
 
         /// <summary>

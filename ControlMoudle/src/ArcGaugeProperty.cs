@@ -130,7 +130,7 @@ namespace ControlMoudle
             // The cast throws InvalidCastException when data is not a DataStructEx.
             DataStructEx value = (DataStructEx)data;
 
-            this.Value = (float)Convert.ToDouble(value.data);
+            this.Value = (float)value.data;
         }
 
         /// <summary>

@@ -378,7 +378,7 @@ namespace ControlMoudle
             // The gauge node must have a Name attribute. A duplicate name shows the warning and
             // leaves the caption empty.
             GaugeCaption = gaugeNode.Attributes["Name"].Value;
-            XmlNode gaugePropertyNode = gaugeNode.SelectSingleNode("Property") as XmlNode;
+            XmlNode gaugePropertyNode = gaugeNode.SelectSingleNode("Property");
             if (gaugePropertyNode != null)
             {
                 _gaugeProperty.LoadPropertyXml(gaugePropertyNode);
@@ -390,8 +390,7 @@ namespace ControlMoudle
 
         public bool ApplyStyle(string styleName)
         {
-            bool bRet = GaugeBase._gaugeStyle.ApplyStyle(this, _gaugeType, styleName);
-            return bRet;
+            return GaugeBase._gaugeStyle.ApplyStyle(this, _gaugeType, styleName);
         }
     }
     #endregion DigitalGauge

@@ -72,7 +72,7 @@ namespace ControlMoudle
         public override void SetValue(Object data)
         {
             DataStructEx value = (DataStructEx)data;
-            this.Value = (float)Convert.ToDouble(value.data);
+            this.Value = (float)value.data;
         }
 
         public override bool SetProperty(string propertyName, object data)

@@ -17,8 +17,7 @@ namespace ControlMoudle
         static PropertyXMLTool()
         {
             _xmlDoc = new XmlDocument();
-            string strResourcc = ResourceProperty.ResourceManager.GetObject("DefaultProperty") as string;
-            _xmlDoc.LoadXml(strResourcc);
+            _xmlDoc.LoadXml(ResourceProperty.ResourceManager.GetObject("DefaultProperty") as string);
         }
 
         //根据Gauge类型生成默认属性

@@ -140,9 +140,6 @@ namespace ControlMoudle
 
         public EffectLayerShapeType NameToEffectLayerShapeType(string styleName)
         {
-            // Assigning this initial value has no effect, because the lookup below either
-            // overwrites it or throws.
-            EffectLayerShapeType effectype = EffectLayerShapeType.Style0060;
             if (_effectLayerShapeTypeTable.Count == 0)
             {
                 int tmCount = 24;
@@ -152,8 +149,7 @@ namespace ControlMoudle
                     _effectLayerShapeTypeTable.Add(type.ToString(), type);
                 }
             }
-            effectype = (EffectLayerShapeType)_effectLayerShapeTypeTable[styleName];
-            return effectype;
+            return (EffectLayerShapeType)_effectLayerShapeTypeTable[styleName];
         }
 
         /// <summary>

@@ -226,8 +226,7 @@ namespace PropertyPanel
 
         private void ribeDataName_Click(object sender, EventArgs e)
         {
-            Point LocationPoint = new Point(-1, -1);
-            _propertyCtrl.EventPublisher.Publish(_propertyCtrl, PublicEventType.ShowDataWindow, LocationPoint);
+            _propertyCtrl.EventPublisher.Publish(_propertyCtrl, PublicEventType.ShowDataWindow, new Point(-1, -1));
         }
 
         public void ModifyDataValue(string dataName)

@@ -544,8 +544,7 @@ namespace WorkSpaceMoudel
         {
             if (!toolBar.Visible)
                 return;
-            TButtonState watchState = BtnStateWatchMode();
-            ToolBarUitily.SetButtonStyle(iWatchMode, watchState);
+            ToolBarUitily.SetButtonStyle(iWatchMode, BtnStateWatchMode());
             ToolBarUitily.SetButtonStyle(iAnalyseMode, BtnStateAnalyseMode());
             ToolBarUitily.SetButtonStyle(iZoomInX, BtnStateZoom(true, true));
             ToolBarUitily.SetButtonStyle(iZoomOutX, BtnStateZoom(true, false));

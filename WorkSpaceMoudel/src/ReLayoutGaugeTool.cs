@@ -200,7 +200,7 @@ namespace WorkSpaceMoudel
 			foreach (GaugeBase ctrl in selectList)
 			{
                 //全按坐标布局
-                Point ptTopLeft = (Point)ctrl.CtrlGauge.Location;
+                Point ptTopLeft = ctrl.CtrlGauge.Location;
                 ptTopLeft.Offset(ctrl.CtrlGauge.Width / 2, ctrl.CtrlGauge.Height / 2);
                 ModifyCtrlGirdList(ctrl, new Rectangle(ptTopLeft, ctrl.CtrlGauge.Size));
 			}

@@ -199,7 +199,7 @@ namespace WorkSpaceMoudel
                 xmlDoc.AppendChild(xmlDec);
                 XmlElement xmlRootNode = xmlDoc.CreateElement("", "GaugesInfo", "");
                 xmlDoc.AppendChild(xmlRootNode);
-                rootNode = xmlRootNode as XmlNode;
+                rootNode = xmlRootNode;
                 int i = 0;
                 System.Collections.ArrayList gaugeList = new System.Collections.ArrayList();
                 LayoutTool.GetSelectedGauges(gaugeList);
@@ -207,8 +207,8 @@ namespace WorkSpaceMoudel
                 {
                     XmlElement gaugeNode = xmlDoc.CreateElement("Gauge");
                     gaugeNode.SetAttribute("Index",i.ToString());
-                    gauge.AddSubGaugeInfoXml(xmlDoc,gaugeNode as XmlNode);
-                    rootNode.AppendChild(gaugeNode as XmlNode);
+                    gauge.AddSubGaugeInfoXml(xmlDoc,gaugeNode);
+                    rootNode.AppendChild(gaugeNode);
                     i++;
                 }
                 gaugeXml = xmlDoc.InnerXml;
@@ -1414,8 +1414,8 @@ namespace WorkSpaceMoudel
             XmlElement node = xmldoc.CreateElement("Gauge");
             node.SetAttribute("Index", index.ToString());
             // The node is appended even when AddSubGaugeInfoXml returns false.
-            bRet = gauge.AddSubGaugeInfoXml(xmldoc, node as XmlNode);
-            gaugeRootNode.AppendChild(node as XmlNode);
+            bRet = gauge.AddSubGaugeInfoXml(xmldoc, node);
+            gaugeRootNode.AppendChild(node);
             return bRet;
         }
 
