@@ -146,7 +146,6 @@ namespace CANCustomAnalyse {
             base.Dispose(disposing);
         }
 
-        //二期
         private void InitLineMenuTable()
         {
             //初始化组件
@@ -2017,8 +2016,8 @@ namespace CANCustomAnalyse {
             if (_tbCtrlPanelObj != null)
             {
                 menuLayoutitem.Enabled = true;
-                menuAutoLayout.Checked = (_tbCtrlPanelObj.GetLayoutType() == 0) ;
-                menuAligGird.Checked = (_tbCtrlPanelObj.GetLayoutType() == 1);
+                menuAutoLayout.Checked = (_tbCtrlPanelObj.GetLayoutType() == (int)WorkSpaceMoudel.LayoutType.LAYOUT_AUTO) ;
+                menuAligGird.Checked = (_tbCtrlPanelObj.GetLayoutType() == (int)WorkSpaceMoudel.LayoutType.LAYOUT_ALIGTOGIRD);
             }
             else
             {

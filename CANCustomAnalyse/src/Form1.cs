@@ -701,7 +701,7 @@ namespace CANCustomAnalyse
             {
                 // Forcing Checked back to true keeps a click on the active layout from clearing
                 // it. timerUpdateEditTB later resyncs both items from the current panel.
-                _enentPubliser.Publish(this, PublicEventType.SetLayoutType, _tbCtrlPanelObj, 0);
+                _enentPubliser.Publish(this, PublicEventType.SetLayoutType, _tbCtrlPanelObj, (int)LayoutType.LAYOUT_AUTO);
             }
 
             menuAutoLayout.Checked = true;
@@ -711,7 +711,7 @@ namespace CANCustomAnalyse
         {
             if (menuAligGird.Checked)
             {
-                _enentPubliser.Publish(this, PublicEventType.SetLayoutType, _tbCtrlPanelObj, 1);
+                _enentPubliser.Publish(this, PublicEventType.SetLayoutType, _tbCtrlPanelObj, (int)LayoutType.LAYOUT_ALIGTOGIRD);
             }
             menuAligGird.Checked = true;
         }        
