@@ -97,9 +97,7 @@ namespace CANProtocolFenrolia
             {
                 return fullName;
             }
-            string fileName = null;
-            fileName = fullName.Substring(charIndex+1, fullName.Length - charIndex-1);
-            return fileName;
+            return fullName.Substring(charIndex+1, fullName.Length - charIndex-1);
         }
 
         // 例如获得 Old_File.LOG->Old_File
@@ -109,14 +107,13 @@ namespace CANProtocolFenrolia
             {
                 return null;
             }
-            string filename = GetFileName(fileName);
-            int charIndex = filename.IndexOf('.');
+            string name = GetFileName(fileName);
+            int charIndex = name.IndexOf('.');
             if (charIndex == -1)
             {
                 return null;
             }
-            string shortName = filename.Substring(0, charIndex);
-            return shortName;
+            return name.Substring(0, charIndex);
         }
 
         // 例如得到 Old_File.LOG->LOG
@@ -131,9 +128,7 @@ namespace CANProtocolFenrolia
             {
                 return null;
             }
-            string extname = null;
-            extname = fileName.Substring(charIndex + 1, fileName.Length - charIndex - 1);
-            return extname;
+            return fileName.Substring(charIndex + 1, fileName.Length - charIndex - 1);
         }
 
         // FrameType-》
@@ -364,9 +359,7 @@ namespace CANProtocolFenrolia
             // Each call builds a new XmlDocument with a gb2312 declaration and puts the node in as
             // its root, so the node's OwnerDocument can create children.
             XmlDocument xmlDoc = new XmlDocument();
-            XmlDeclaration xmldecl;
-            xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "gb2312", null);
-            xmlDoc.AppendChild(xmldecl);
+            xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "gb2312", null));
             node = xmlDoc.CreateElement("", nodeName, "");
             xmlDoc.AppendChild(node);
         }

@@ -143,23 +143,23 @@ namespace CANProtocolFenrolia
                 Utility.CreateXmlNode(ref nodeMsg);
             }
 
-            XmlElement xe1 = nodeMsg.OwnerDocument.CreateElement("Single");
-            xe1.SetAttribute("Name", _name);
-            xe1.SetAttribute("Description", _description);
-            xe1.SetAttribute("StartBit", _startBit.ToString());
-            xe1.SetAttribute("DataLen", _dataLen.ToString());
-            xe1.SetAttribute("BitSeqType", Utility.EnumToStr(_bitSeq));
-            xe1.SetAttribute("Factor", _factor.ToString());
-            xe1.SetAttribute("Offset", _offset.ToString());
-            xe1.SetAttribute("Minimum", _minimum.ToString());
+            XmlElement nodeItem = nodeMsg.OwnerDocument.CreateElement("Single");
+            nodeItem.SetAttribute("Name", _name);
+            nodeItem.SetAttribute("Description", _description);
+            nodeItem.SetAttribute("StartBit", _startBit.ToString());
+            nodeItem.SetAttribute("DataLen", _dataLen.ToString());
+            nodeItem.SetAttribute("BitSeqType", Utility.EnumToStr(_bitSeq));
+            nodeItem.SetAttribute("Factor", _factor.ToString());
+            nodeItem.SetAttribute("Offset", _offset.ToString());
+            nodeItem.SetAttribute("Minimum", _minimum.ToString());
             // The attribute is spelled "Maximun"; SetXml reads the same spelling, so changing one
             // breaks loading of saved files.
-            xe1.SetAttribute("Maximun", _maximum.ToString());
-            xe1.SetAttribute("Unit", _unit);
+            nodeItem.SetAttribute("Maximun", _maximum.ToString());
+            nodeItem.SetAttribute("Unit", _unit);
             // Only the state table's name is stored; loading looks it up by name, so a rename
             // breaks the link.
-            xe1.SetAttribute("StatuValue", _statuValue == null ? "" : _statuValue.Name);
-            nodeMsg.AppendChild(xe1);
+            nodeItem.SetAttribute("StatuValue", _statuValue == null ? "" : _statuValue.Name);
+            nodeMsg.AppendChild(nodeItem);
 
             // A standalone call returns the whole wrapper node, a nested call only this signal's
             // element.
@@ -167,7 +167,7 @@ namespace CANProtocolFenrolia
             {
                 return nodeMsg.OuterXml;
             }
-            return xe1.OuterXml;
+            return nodeItem.OuterXml;
         }
         public bool SetXml(System.Xml.XmlNode nodeSingle)
         {

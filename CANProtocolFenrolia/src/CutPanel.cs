@@ -110,7 +110,7 @@ namespace CANProtocolFenrolia
         {
             DataType dataType = DataType.DATA_NONE;
 
-            byte[] readDes = new byte[8];
+            byte[] headerBytes = new byte[8];
 
             _shareMemLock.WaitOne();
 
@@ -118,17 +118,17 @@ namespace CANProtocolFenrolia
             //open成功
             if (nRet == 0)
             {
-                nRet = _shareMemDataLen.Read(ref readDes, 0, 8);
+                nRet = _shareMemDataLen.Read(ref headerBytes, 0, 8);
                 // Header layout: the high 32 bits hold the byte length and the low 32 bits hold
                 // the type.
-                long hRequest = BitConverter.ToInt64(readDes, 0);
-                int dataLen = (int)(hRequest >> 32);
+                long header = BitConverter.ToInt64(headerBytes, 0);
+                int dataLen = (int)(header >> 32);
 
                 //能够读到数据 
                 if (nRet == 0 && dataLen > 0)
                 {
                     // A zero length reports DATA_NONE even when a type was stored.
-                    dataType = (DataType)((int)hRequest);
+                    dataType = (DataType)((int)header);
                 }
             }
             _shareMemLock.ReleaseMutex();
@@ -157,12 +157,12 @@ namespace CANProtocolFenrolia
                 return false;
             }
             //写入数据长度
-            long hRequest = dataLen;
+            long header = dataLen;
             // Example: length 5, type 2 gives 0x0000000500000002.
-            hRequest = hRequest << 32;
-            hRequest += (int)dataType;
-            byte[] bTemp = BitConverter.GetBytes(hRequest);
-            nErrcode = _shareMemDataLen.Write(bTemp, 0, 8);
+            header = header << 32;
+            header += (int)dataType;
+            byte[] headerBytes = BitConverter.GetBytes(header);
+            nErrcode = _shareMemDataLen.Write(headerBytes, 0, 8);
             if (nErrcode != 0)
             {
                 return false;
@@ -194,23 +194,23 @@ namespace CANProtocolFenrolia
             data = null;
 
             //读数据长度
-            byte[] bTemp = new byte[16];
+            byte[] headerBytes = new byte[16];
             int nErrcode = _shareMemDataLen.Open(_MemLenName, 8);
             if (nErrcode != 0)
             {
                 return false;
             }
-            nErrcode = _shareMemDataLen.Read(ref bTemp, 0, 8);
+            nErrcode = _shareMemDataLen.Read(ref headerBytes, 0, 8);
             if (nErrcode != 0)
             {
                 return false;
             }
-            long dwRequest = BitConverter.ToInt64(bTemp, 0);
+            long header = BitConverter.ToInt64(headerBytes, 0);
             // Only the low 32 bits are kept, as the type.
-            dataType = (DataType)((int)dwRequest);
+            dataType = (DataType)((int)header);
 
             // The upper 32 bits give the byte count to open and read.
-            int nLen = (int)(dwRequest >> 32);
+            int nLen = (int)(header >> 32);
 
             //读取数据
             nErrcode = _shareMemDataValue.Open(_MemDataName, nLen);

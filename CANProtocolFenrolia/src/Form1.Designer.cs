@@ -1425,26 +1425,26 @@ namespace CANProtocolFenrolia
         {
             System.Xml.XmlNode doc = null;
             Utility.CreateXmlNode(ref doc, "Procotol");
-            System.Xml.XmlElement xe=doc.OwnerDocument.CreateElement("MessageList");
-            doc.AppendChild(xe);
+            System.Xml.XmlElement msgListNode=doc.OwnerDocument.CreateElement("MessageList");
+            doc.AppendChild(msgListNode);
             //1， 报文
             foreach (TreeListNode node in treeList.Nodes[0].Nodes)//所有报文
             {
                 CANMessage canMessage = node.GetValue(1) as CANMessage;
                 if (canMessage != null)
                 {
-                    canMessage.GetXml(xe);
+                    canMessage.GetXml(msgListNode);
                 }
             }
             //2， 数据类型
-           System.Xml.XmlElement xe1=doc.OwnerDocument.CreateElement("ValueTypeList");
-            doc.AppendChild(xe1);
+           System.Xml.XmlElement valueTypeListNode=doc.OwnerDocument.CreateElement("ValueTypeList");
+            doc.AppendChild(valueTypeListNode);
             foreach (TreeListNode node in treeList.Nodes[1].Nodes)//所有数据类型
             {
                 StatuValue statuValue = node.GetValue(1) as StatuValue;
                 if (statuValue != null)
                 {
-                    statuValue.GetXml(xe1);
+                    statuValue.GetXml(valueTypeListNode);
                 }
 
             }
@@ -1756,11 +1756,11 @@ namespace CANProtocolFenrolia
             System.Xml.XmlNode doc = null;
             Utility.CreateXmlNode(ref doc);
             TreeListNode selNode=treeList.Selection[0];
-            StatuValue ValueType = selNode.GetValue(1) as StatuValue;
+            StatuValue statuValue = selNode.GetValue(1) as StatuValue;
             foreach (TreeListNode node in statTreeList.Selection)//所有状态值
             {
                 uint key=Convert.ToUInt32(node.GetValue(objColumnID));
-                ValueType.GetStatueXml(key,doc);
+                statuValue.GetStatueXml(key,doc);
             }
             string xmlValue = doc.OuterXml;
             if (xmlValue.Length != 0)
@@ -2017,7 +2017,7 @@ namespace CANProtocolFenrolia
             {
                 return;
             }
-            StatuValue KVPair = new StatuValue("");
+            StatuValue statPairs = new StatuValue("");
             System.Xml.XmlNodeList copyXmlNodes=root.SelectNodes(xmlNodeName[(int)dataType]);
              foreach(System.Xml.XmlNode childNode in copyXmlNodes)
              {
@@ -2053,14 +2053,14 @@ namespace CANProtocolFenrolia
                              }
                     case DataType.DATA_STAT:
                              {
-                                   KVPair.SetStatueXml(childNode);
+                                   statPairs.SetStatueXml(childNode);
                                    break;
                              }
                 }
              }
              if (dataType == DataType.DATA_STAT)
              {
-                 objList.Add(KVPair);
+                 objList.Add(statPairs);
              }
         }
         //是否可以剪切/复制/删除/粘贴

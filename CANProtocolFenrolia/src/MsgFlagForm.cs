@@ -165,10 +165,8 @@ namespace CANProtocolFenrolia
 
         private void MsgFlagForm_Load(object sender, EventArgs e)
         {
-            Rectangle rc = ClientRectangle;
             // The splitter starts at half the client width, for example 300 for a 600 px form.
-            int position = rc.Location.X + ClientRectangle.Width / 2;
-            splitContainerControl1.SplitterPosition = position;
+            splitContainerControl1.SplitterPosition = ClientRectangle.Location.X + ClientRectangle.Width / 2;
         }
 
         private string GetFlagName()

@@ -81,8 +81,7 @@ namespace CANProtocolFenrolia
         {
             TreeListNode statNode = _formTop.GetSelectNode();
 
-            object value = statNode.GetValue(1);
-            StatuValue statuValue = value as StatuValue;
+            StatuValue statuValue = statNode.GetValue(1) as StatuValue;
             // If the selected node does not hold a StatuValue, the list and _statuValue keep their
             // previous contents.
             if (null == statuValue)
