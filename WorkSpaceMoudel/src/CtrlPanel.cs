@@ -376,8 +376,7 @@ namespace WorkSpaceMoudel
             // Subtracting the scroll position turns the visible client point into a point on the
             // full scrolled surface; with the form scrolled to (0, -100), a click at y 20 becomes
             // y 120.
-            Point pt = _reportForm.AutoScrollPosition;
-            newPoint.Offset(-pt.X, - _reportForm.AutoScrollPosition.Y);
+            newPoint.Offset(-_reportForm.AutoScrollPosition.X, - _reportForm.AutoScrollPosition.Y);
             Size totalSize = _reportForm.DisplayRectangle.Size;
             CreateCommand createCommd = new CreateCommand(_reportForm, _reportForm.GetNewGaugeName(), gaugeType, newPoint, totalSize);
             CmdList.AddCommand(createCommd);

@@ -442,15 +442,15 @@ namespace WorkSpaceMoudel
 			{
 				return;
 			}
-			ArrayList l = _gaugeList[0] as ArrayList;
+			ArrayList firstRow = _gaugeList[0] as ArrayList;
 			if (nGirdStartCol < 0)
 			{
 				_leftColumnAdded -= nGirdStartCol;
 				ModifyColCount(-nGirdStartCol, false);
 			}
-			else if (nGirdStartCol > l.Count - 1)
+			else if (nGirdStartCol > firstRow.Count - 1)
 			{
-				ModifyColCount(nGirdStartCol - l.Count + 1, true);
+				ModifyColCount(nGirdStartCol - firstRow.Count + 1, true);
 			}
 			else
 			{
@@ -748,11 +748,11 @@ namespace WorkSpaceMoudel
 			// overwrites cell 0. If the shift runs off the end, a column is added to every row.
 			if (ar[col] != null)
 			{
-				object temp1 = ar[col];
-				object temp2 = null;
+				object carried = ar[col];
+				object swap = null;
 				for (int i = col; i < nColumn; )
 				{
-					if (temp1 == null)
+					if (carried == null)
 					{
 						return;
 					}
@@ -760,14 +760,14 @@ namespace WorkSpaceMoudel
 					if (i == nColumn)
 					{
 						ModifyColCount(1, true);
-						ar[i] = temp1;
+						ar[i] = carried;
 						return;
 					}
 					else
 					{
-						temp2 = temp1;
-						temp1 = ar[i];
-						ar[i] = temp2;
+						swap = carried;
+						carried = ar[i];
+						ar[i] = swap;
 					}
 				}
 			}

@@ -1712,8 +1712,8 @@ namespace WorkSpaceMoudel
                         MenuItemShowLine.Text = "显示数据曲线到";
                         foreach (string name in lstHMIFileName)
                         {
-                            ToolStripItem front = MenuItemShowLine.DropDownItems.Add(name);
-                            front.Click+=new EventHandler(Menuitem_Click);
+                            ToolStripItem pageItem = MenuItemShowLine.DropDownItems.Add(name);
+                            pageItem.Click+=new EventHandler(Menuitem_Click);
                         }
                     }
                     break;

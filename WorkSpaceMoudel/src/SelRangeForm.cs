@@ -117,8 +117,7 @@ namespace WorkSpaceMoudel
         /// </summary>
         private void SelRangeForm_SizeChanged(object sender, System.EventArgs e)
         {
-            Size szForm = this.Size;
-            if( szForm.Width <= 2 && Size.Height <= 2 )
+            if( this.Size.Width <= 2 && Size.Height <= 2 )
                 this.TopMost = false;
             else
                 this.TopMost = true;
