@@ -7,12 +7,12 @@ namespace CANProtocolFenrolia
 {
     public partial class BaseInfoForm : DevExpress.XtraEditors.XtraForm
     {
+        private Form1 _formTop;
+        private CANMessage _msgObj;
         /// <summary>
         /// Holds the message loaded when the panel last became visible; ChangeModifyFlag compares
         /// it with _msgObj.
         /// </summary>
-        private Form1 _formTop;
-        private CANMessage _msgObj;
         private Object _lastObj;
 
         public BaseInfoForm( Form1 form)
