@@ -29,8 +29,7 @@ namespace WorkSpaceMoudel
 
         public bool Exetuce()
         {
-            Point pt = _reportForm.LayoutTool.GetNewCursorPos(_point, _displaySize);
-            _reportForm.CreateCtrl(_gaugeName, _gaugeType, pt);
+            _reportForm.CreateCtrl(_gaugeName, _gaugeType, _reportForm.LayoutTool.GetNewCursorPos(_point, _displaySize));
             return _reportForm.GetCtrl(_gaugeName) != null;
         }
 

@@ -35,10 +35,10 @@ namespace CANScopeNetLib
             {
                 client.Connect(addr, port);
                 var stream = client.GetStream();
-                byte[] p = Encoding.UTF8.GetBytes(pwd ?? "");
-                byte[] hello = new byte[p.Length + 1];
-                hello[0] = (byte)p.Length;
-                p.CopyTo(hello, 1);
+                byte[] pwdBytes = Encoding.UTF8.GetBytes(pwd ?? "");
+                byte[] hello = new byte[pwdBytes.Length + 1];
+                hello[0] = (byte)pwdBytes.Length;
+                pwdBytes.CopyTo(hello, 1);
                 stream.Write(hello, 0, hello.Length);
                 int answer = stream.ReadByte();
                 if (answer != 0) { client.Close(); _code = answer < 0 ? 2u : (uint)answer; return; }

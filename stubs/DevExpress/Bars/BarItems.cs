@@ -114,7 +114,7 @@ namespace DevExpress.XtraBars
 
         // Size a horizontal strip needs for its items (Mono's own preferred height ignores tall items);
         // with a column height, an item that fits under the previous one stacks in its column (a ribbon group's flow).
-        internal static Size StripSize(ToolStrip ts, int column = 0)
+        internal static Size StripSize(ToolStrip ts, int columnHeight = 0)
         {
             var ps = new Size(ts.Padding.Horizontal + 4, 25);
             int y = 0, cw = 0;
@@ -122,7 +122,7 @@ namespace DevExpress.XtraBars
             {
                 if (!i.Available) continue;
                 var si = i.GetPreferredSize(Size.Empty) + i.Margin.Size;
-                bool stack = y > 0 && y + si.Height <= column;
+                bool stack = y > 0 && y + si.Height <= columnHeight;
                 ps.Width += stack ? Math.Max(0, si.Width - cw) : si.Width;
                 cw = stack ? Math.Max(cw, si.Width) : si.Width;
                 y = stack ? y + si.Height : si.Height;

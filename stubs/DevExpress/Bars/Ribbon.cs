@@ -160,14 +160,14 @@ namespace DevExpress.XtraBars.Ribbon
         // a large item or a separator fills its column alone (its bottom margin takes the rest).
         static void Fit(ToolStrip ts, GroupBox box)
         {
-            int rows = 0;
-            foreach (ToolStripItem i in ts.Items) rows = Math.Max(rows, (i.GetPreferredSize(Size.Empty).Height + 3) * (Large(i) ? 1 : 3));
+            int columnHeight = 0;
+            foreach (ToolStripItem i in ts.Items) columnHeight = Math.Max(columnHeight, (i.GetPreferredSize(Size.Empty).Height + 3) * (Large(i) ? 1 : 3));
             foreach (ToolStripItem i in ts.Items)
             {
-                var m = new Padding(0, 1, 0, Large(i) ? rows - i.GetPreferredSize(Size.Empty).Height - 1 : 2);
+                var m = new Padding(0, 1, 0, Large(i) ? columnHeight - i.GetPreferredSize(Size.Empty).Height - 1 : 2);
                 if (i.Margin != m) i.Margin = m;
             }
-            var ps = BarItem.StripSize(ts, rows);
+            var ps = BarItem.StripSize(ts, columnHeight);
             if (ts.Size != ps) ts.Size = ps;
             box.Width = Math.Max(ps.Width + 8, TextRenderer.MeasureText(box.Text, box.Font).Width + 16);
         }

@@ -137,9 +137,8 @@ namespace DevExpress.XtraVerticalGrid
                 Controls.Add(cat.Header);
                 foreach (var r in cat.ChildRows)
                 {
-                    var row = r;
                     r.Header = new Label { Text = r.Properties.Caption, TextAlign = ContentAlignment.MiddleLeft, BorderStyle = BorderStyle.None };
-                    r.Header.Click += (s, e) => row.Editor?.Focus();
+                    r.Header.Click += (s, e) => r.Editor?.Focus();
                     Controls.Add(r.Header);
                     UpdateEditor(r);
                 }

@@ -134,9 +134,8 @@ namespace DevExpress.Utils.Menu
             foreach (DXMenuItem it in Items)
             {
                 if (it.BeginGroup && cms.Items.Count > 0) cms.Items.Add(new ToolStripSeparator());
-                DXMenuItem item = it;
-                var mi = new ToolStripMenuItem(item.Caption);
-                mi.Click += (s, e) => item.PerformClick();
+                var mi = new ToolStripMenuItem(it.Caption);
+                mi.Click += (s, e) => it.PerformClick();
                 cms.Items.Add(mi);
             }
             return cms;
