@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Common;
 using ControlMoudle;
+using WorkSpaceMoudel;
 using Xunit;
 
 namespace Tests
@@ -105,8 +106,8 @@ namespace Tests
         {
             IChildPanel panel = PanelWith(3);
             ITBCtrlPanel tb = (ITBCtrlPanel)panel.GetForm();
-            Publish(PublicEventType.SetLayoutType, panel, 1);
-            Assert.Equal(1, tb.GetLayoutType());
+            Publish(PublicEventType.SetLayoutType, panel, (int)LayoutType.LAYOUT_ALIGTOGIRD);
+            Assert.Equal((int)LayoutType.LAYOUT_ALIGTOGIRD, tb.GetLayoutType());
             Assert.Equal("0:0,0 1:1,0 2:2,0", Cells(panel));
             // On the grid a gauge goes to the cell it is dropped in, here one row down; dropping
             // on an occupied cell pushes the occupant right, and an empty border column goes.
@@ -124,10 +125,10 @@ namespace Tests
             Publish(PublicEventType.CtrlUndoNotice, panel);
             Assert.Equal("0:0,0 1:1,0 2:2,0", Cells(panel));
             Publish(PublicEventType.CtrlUndoNotice, panel);
-            Assert.Equal(0, tb.GetLayoutType());
-            Publish(PublicEventType.SetLayoutType, panel, 1);
+            Assert.Equal((int)LayoutType.LAYOUT_AUTO, tb.GetLayoutType());
+            Publish(PublicEventType.SetLayoutType, panel, (int)LayoutType.LAYOUT_ALIGTOGIRD);
             Drag(panel, "控件1", new Point(660, 460));
-            Publish(PublicEventType.SetLayoutType, panel, 0);
+            Publish(PublicEventType.SetLayoutType, panel, (int)LayoutType.LAYOUT_AUTO);
             Assert.Equal("0:0,0 1:2,0 2:1,0", Cells(panel));
         }
 
@@ -174,7 +175,7 @@ namespace Tests
         public void SaveToXmlAndLoadBackOnTheGrid()
         {
             IChildPanel panel = PanelWith(3);
-            Publish(PublicEventType.SetLayoutType, panel, 1);
+            Publish(PublicEventType.SetLayoutType, panel, (int)LayoutType.LAYOUT_ALIGTOGIRD);
             Drag(panel, "控件2", new Point(460, 260));
             panel.SetPanelRemark("备注");
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
@@ -183,7 +184,7 @@ namespace Tests
             loaded.SetPanelXml(node);
             Assert.Equal(Cells(panel), Cells(loaded));
             Assert.Equal(_ws.Gauges(panel).Select(g => g.GaugesType), _ws.Gauges(loaded).Select(g => g.GaugesType));
-            Assert.Equal(1, ((ITBCtrlPanel)loaded.GetForm()).GetLayoutType());
+            Assert.Equal((int)LayoutType.LAYOUT_ALIGTOGIRD, ((ITBCtrlPanel)loaded.GetForm()).GetLayoutType());
             Assert.Equal("备注", loaded.GetPanelRemark());
         }
 
@@ -218,12 +219,12 @@ namespace Tests
         public void PasteCentresTheGroupOnTheLastClickScaledToTheGridWidth()
         {
             IChildPanel panel = PanelWith(3);
-            Publish(PublicEventType.SetLayoutType, panel, 1);
+            Publish(PublicEventType.SetLayoutType, panel, (int)LayoutType.LAYOUT_ALIGTOGIRD);
             _ws.Publish(PublicEventType.SELECT_HarmCTRLPROPERTY, "P1", "控件0");
             ((ICtrlNeed)panel).SelectGaugeCtrl(_ws.Gauge(panel, "控件2"), true, false);
             Publish(PublicEventType.ControlCopyNotice, panel);
             IChildPanel other = PanelWith(1, "P2");
-            Publish(PublicEventType.SetLayoutType, other, 1);
+            Publish(PublicEventType.SetLayoutType, other, (int)LayoutType.LAYOUT_ALIGTOGIRD);
             Publish(PublicEventType.SetGirdWide, other, 100);
             // The copied pair spans (10,10)-(590,190), centre (300,100); at half the grid width
             // its offsets halve, and the centre lands on the click at (450,450).

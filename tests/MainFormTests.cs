@@ -102,9 +102,9 @@ namespace Tests
             var panel = (ITBCtrlPanel)Doc("控件面板1");
             Activate((Form)panel);
             Click("menuAligGird");
-            Assert.Equal(1, panel.GetLayoutType());
+            Assert.Equal((int)WorkSpaceMoudel.LayoutType.LAYOUT_ALIGTOGIRD, panel.GetLayoutType());
             Click("menuAutoLayout");
-            Assert.Equal(0, panel.GetLayoutType());
+            Assert.Equal((int)WorkSpaceMoudel.LayoutType.LAYOUT_AUTO, panel.GetLayoutType());
             var zoom = F<BarEditItem>("zoomBarEditItem");
             var bar = (DevExpress.XtraEditors.Repository.RepositoryItemZoomTrackBar)zoom.Edit;
             Call(Main, "zoomBarEditItem_EditValueChanging", bar, new DevExpress.XtraEditors.Controls.ChangingEventArgs(200, 300));
@@ -121,8 +121,8 @@ namespace Tests
             ToolBox("wideItem", panel);
             ToolBox("vertLineItem", panel);
             var tree = F<NodeTreeForm>("formNodeTree");
-            var nodes = Get<TreeView>(tree, "nodeTree");
-            var root = nodes.Nodes[0];
+            var nodeTree = Get<TreeView>(tree, "nodeTree");
+            var root = nodeTree.Nodes[0];
             Assert.Equal(new[] { "扁形表盘", "垂直控件" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Call(tree, "biShowAsName_ItemClick", null, null);
             Assert.Equal("控件0  (控件面板1)", root.Nodes[0].Text);
@@ -130,12 +130,12 @@ namespace Tests
             var leaf = root.Nodes[0].Nodes[1];
             Assert.Equal("控件1", leaf.Text);
             Activate(Doc("数据面板1"));
-            nodes.SelectedNode = leaf;
+            nodeTree.SelectedNode = leaf;
             Pump();
             Assert.Equal("控件1", ((GaugeBase)Gauges(panel)[1]).GaugeCaption);
             Assert.True(((GaugeBase)Gauges(panel)[1]).Select);
             Assert.Contains(All(F<DockPanel>("panelProperty")).OfType<TextBox>(), t => t.Text == "控件1");
-            Call(tree, "nodeTree_MouseDoubleClick", nodes, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+            Call(tree, "nodeTree_MouseDoubleClick", nodeTree, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
             Assert.Same(panel, View.ActiveDocument.Form);
         }
 
@@ -212,14 +212,14 @@ namespace Tests
             Assert.Equal(TButtonState.Pressed, chart.BtnStateWatchMode());
             F<BarEditItem>("cbxLineType").EditValue = "点+线";
             Assert.Equal(LineType.COMMON, chart.GetLineType());
-            bool bar = chart.IfShowInteToolBar();
+            bool toolBarShown = chart.IfShowInteToolBar();
             var box = All(Main).OfType<CheckBox>().First(c => c.Text == "显示内部工具栏");
             box.Checked = !box.Checked;
-            Assert.NotEqual(bar, chart.IfShowInteToolBar());
-            var png = NewPath() + ".bmp";
-            FileDialog(null, png);
+            Assert.NotEqual(toolBarShown, chart.IfShowInteToolBar());
+            var bmp = NewPath() + ".bmp";
+            FileDialog(null, bmp);
             Click("iExportBMP");
-            Assert.True(File.Exists(png));
+            Assert.True(File.Exists(bmp));
             Click("iClearData");
             Assert.Equal(TButtonState.Disable, chart.BtnStateClearData());
         }

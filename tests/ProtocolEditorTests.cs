@@ -113,10 +113,10 @@ namespace Tests
             Select(Tree(f).Nodes[0].Nodes[0]);
             Form1.Modified = false;
             const BindingFlags priv = BindingFlags.NonPublic | BindingFlags.Instance;
-            object list = typeof(Form1).GetField("_msgSingleForm", priv).GetValue(f);
-            Call(list, "UpdateTreeList");
-            ((TreeList)list.GetType().GetField("listSingle", priv).GetValue(list)).Nodes[0].Selected = true;
-            Call(list, "menuCut_ItemClick", null, null);
+            object msgSingleForm = typeof(Form1).GetField("_msgSingleForm", priv).GetValue(f);
+            Call(msgSingleForm, "UpdateTreeList");
+            ((TreeList)msgSingleForm.GetType().GetField("listSingle", priv).GetValue(msgSingleForm)).Nodes[0].Selected = true;
+            Call(msgSingleForm, "menuCut_ItemClick", null, null);
             Assert.Empty(msg.SingleList);
             Assert.True(Form1.Modified);
         }
