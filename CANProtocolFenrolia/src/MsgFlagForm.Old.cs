@@ -521,12 +521,11 @@ namespace CANProtocolFenrolia {
 
       private void MsgFlagForm_VisibleChanged(object sender, EventArgs e) {
          if (base.Visible) {
-            this.UpdateTreeList();
-            // The first fill runs before the views exist, so it adds no segments to them. Later
-            // fills populate them.
+            // The views are created before the first fill, so it adds the segments to them.
             if (this._idSugForm == null) {
                this.CreateLayoutViews();
             }
+            this.UpdateTreeList();
          }
       }
 
